@@ -8,12 +8,6 @@ namespace torvaDex
 	{
 		#region Dizájn--------------------------------------------------------------------------
 		#region Tanár-lap tervezés-----------------------------------------------------------------
-		private TabPage pgTan;
-		/// <summary>
-		/// This field and the grid below are null until PageTanSzerkeszt runs, which creates them.
-		/// </summary>
-		public TextBox txtTan;
-		public DataGridView dgvTan;
 		#region "PageTanSzerkeszt"
 		/// <summary>
 		/// Grafikus felület megtervezése: "Tanár" lap
@@ -107,12 +101,6 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Óra-lap tervezés-----------------------------------------------------------------
-		private TabPage pgOra;
-		/// <summary>
-		/// Null until PageOraSzerkeszt runs.
-		/// </summary>
-		public TextBox txtOra;
-		public DataGridView dgvOra;
 		#region "PageOraSzerkeszt"
 		/// <summary>
 		/// Grafikus felület megtervezése: "Órarend" lap
@@ -179,12 +167,6 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Rendező 1-Név-lap tervezés-----------------------------------------------------------------
-		private TabPage pgRNev;
-		/// <summary>
-		/// Null until PageRNevSzerkeszt runs.
-		/// </summary>
-		public TextBox txtRNev;
-		public DataGridView dgvRNev;
 		#region "PageRNevSzerkeszt"
 		/// <summary>
 		/// Grafikus felület megtervezése: "Rendező Név" lap
@@ -245,12 +227,6 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Rendező 2-Tanár-lap tervezés------------------------------------------------
-		private TabPage pgRTan;
-		/// <summary>
-		/// Null until PageRTanSzerkeszt runs.
-		/// </summary>
-		public TextBox txtRTan;
-		public DataGridView dgvRTan;
 		#region "PageRTanSzerkeszt"
 		/// <summary>
 		/// Grafikus felület megtervezése: "Rendező Tanár" lap
@@ -302,12 +278,6 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Rendező 3-Sávnév-lap tervezés-----------------------------------------------------------------
-		private TabPage pgRSta;
-		/// <summary>
-		/// Null until PageRStaSzerkeszt runs.
-		/// </summary>
-		public TextBox txtRSta;
-		public DataGridView dgvRSta;
 		#region "PageRStaSzerkeszt"
 		/// <summary>
 		/// Grafikus felület megtervezése: "Sávnév" lap
@@ -357,20 +327,7 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Segéd-Név-lap tervezés-----------------------------------------------------------------
-		private TabPage pgNev;
 		#region ----------------------Változók---------------------------------------------
-		private GroupBox grbNevTip;
-		private RadioButton rdoNevOk;
-		private RadioButton rdoNevTa;
-		private RadioButton rdoNevCs;
-		private RadioButton rdoNevHt;
-		private RadioButton rdoNevHe;
-		private GroupBox grbNev;
-		private TextBox txtNev;
-		private Label lblNev;
-		private Button butNevUj;
-		private Button butNevJav;
-		private Button butNevDel;
 		#endregion
 		#region "PageNevSzerkeszt"
 		/// <summary>
@@ -464,17 +421,7 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Segéd-Kapcsolat-lap tervezés-----------------------------------------------------------------
-		private TabPage pgKap;
 		#region ----------------------Változók---------------------------------------------
-		private GroupBox grbKap;
-		private Label lblKapOwner;
-		private Label lblKapList;
-		private Label lblKapMember;
-		private TextBox txtKapOwner;
-		private TextBox txtKapMember;
-		private ListBox lstKap;
-		private Button butKapUj;
-		private Button butKapDel;
 		#endregion
 		#region "PageKapSzerkeszt"
 		/// <summary>
@@ -547,21 +494,7 @@ namespace torvaDex
 		#endregion
 		#endregion
 		#region Óraszám tanáronként-lap tervezés-----------------------------------------------------------------
-		private TabPage pgTanAkt;
 		#region ----------------------Változók---------------------------------------------
-		private GroupBox grbTan;
-		private Label lblTanOk;
-		private Label lblTanTa;
-		private Label lblTanCs;
-		private Label lblTanOraSzam;
-		private TextBox txtTanOk;
-		private TextBox txtTanTa;
-		private TextBox txtTanCs;
-		private TextBox txtTanOraSzam;
-		private Button butTanUj;
-		private Button butTanJav;
-		private Button butTanDel;
-		private System.Windows.Forms.Button butTanAblInit;
 		#endregion
 		#region "PageTanAktSzerkeszt"
 		/// <summary>

@@ -15,7 +15,7 @@ namespace torvaDex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Blocks until the main form closes; the line after it runs only on shutdown.
-            Application.Run(new CMain());
+            Application.Run(new FormVez());
             Application.DoEvents();
         }
     }
