@@ -28,6 +28,8 @@ namespace torvaDex
     public static CPnt DralariaPntGet (DataGridView pGrid)
       {
       CPnt rPnt = new CPnt ();
+      // A grid that has just got its handle under Mono has no current cell: the first cell then.
+      if (pGrid.CurrentCell == null) { rPnt.Javit (); return rPnt; }
       
       rPnt.y = pGrid.CurrentCell.RowIndex;
       // Grid column 0 holds no day, so the day index is the column index minus one.

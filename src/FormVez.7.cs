@@ -716,6 +716,8 @@ namespace torvaDex
       CNev nev;
       CPnt kit;
 
+      // Mono raises CurrentCellChanged inside Rows.Add, before the new row's values are set.
+      if(obj is DataGridView && ((DataGridView)obj).CurrentRow != null && ((DataGridView)obj).CurrentRow.Cells[0].Value == null) return;
       if(obj == dgvOk)
       {
         // kiTip is set before the selection checks, so the type changes even when the click

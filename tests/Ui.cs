@@ -98,7 +98,7 @@ static class Ui
     static void Hiv(FormVez f, string kezelo, object kuldo)
     {
         try { typeof(FormVez).GetMethod(kezelo, Minden).Invoke(f, new object[] { kuldo, EventArgs.Empty }); }
-        catch (TargetInvocationException e) { throw e.InnerException; }
+        catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
     }
 
     /// <summary>What a click on a button, radio button, check box or list runs.</summary>
