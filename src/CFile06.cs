@@ -139,13 +139,11 @@ namespace torvaDex
                 if (result == DialogResult.Yes)
                 {
                     FileMent06(1);
-                    Application.Exit();
 
                     return true;
                 }
                 else if (result == DialogResult.No)
                 {
-                    Application.Exit();
                     return true;
                 }
                 else
@@ -157,7 +155,6 @@ namespace torvaDex
             if (MessageBox.Show(CL.Get("2676"),
                 CL.Get("0036"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Application.Exit();
                 return true;
             }
             else

@@ -121,7 +121,8 @@ namespace torvaDex
             {
                 TextMindClear();
                 TextEgyebClear();
-                CFile06.Kilep();
+                // Closing the window asks through CFile06.Kilep in FormVez_Closing.
+                this.Close();
             }
             if (obj == this.mnuNevUj || obj == this.mnuNevJav || obj == this.mnuNevDel)
             {

@@ -51,7 +51,7 @@ static class Ui
     }
 
     /// <summary>True when Application.Run has returned, that is, the program has ended.</summary>
-    public static bool Vege() { return szal.Join(10000); }
+    public static bool Vege(int ms = 10000) { return szal.Join(ms); }
 
     /// <summary>Runs the steps on the window's thread and waits for them, dialogs included.</summary>
     public static void Run(Action<FormVez> lepes)
