@@ -850,6 +850,7 @@ namespace torvaDex
         txtKapMember.Text = "";
         KiirKap(CEnum.tip.ht);
         nev.RNevSet();                  // Ról listából kitölti az Ok listát
+        KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);
         dgvHt.Focus();

@@ -157,6 +157,29 @@ static class Ui
         Gomb(f, "butTanUj");
     }
 
+    /// <summary>
+    /// Teacher Kovacs, subject Matek, group 9B, room type Labor linked with room L1, and a 2-hour
+    /// lesson of type Labor placed on Monday at period 2 (Tantárgy→Elhelyez).
+    /// </summary>
+    public static void Labor(FormVez f)
+    {
+        Nevek(f, "rdoNevOk", "Kovacs");
+        Nevek(f, "rdoNevTa", "Matek");
+        Nevek(f, "rdoNevCs", "9B");
+        Nevek(f, "rdoNevHt", "Labor");
+        Nevek(f, "rdoNevHe", "L1");
+        Katt(f, f.dgvHt, "Labor");
+        Katt(f, f.dgvHe, "L1");
+        Gomb(f, "butKapUj");
+        Tan(f, "Kovacs", "Matek", "9B", "2");
+        Katt(f, f.dgvHt, "Labor");
+        Katt(f, f.dgvTan, 0);
+        Katt(f, f.dgvOra, 0);
+        Menu(f, f.mnuHtForgat);
+        Katt(f, f.dgvRTan, 2, 1);
+        Menu(f, f.mnuElhFix);
+    }
+
     static void Figyel()
     {
         var kesz = new HashSet<Form>();
