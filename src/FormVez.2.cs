@@ -128,9 +128,9 @@ namespace torvaDex
             pgPr = new TabPage(); tabDralaria.Controls.Add(pgPr);
             pgInit = new TabPage(); tabDralaria.Controls.Add(pgInit);
             pgNaplo = new TabPage(); tabEgyeb.Controls.Add(pgNaplo);
-            // pgJegyzet and pgDocu are created but not placed in any tab control here, so they
-            // stay invisible until added elsewhere.
-            pgJegyzet = new TabPage();
+            // pgDocu is created but not placed in any tab control here, so it stays invisible
+            // until added elsewhere.
+            pgJegyzet = new TabPage(); tabEgyeb.Controls.Add(pgJegyzet);
             pgDocu = new TabPage();
         }
         /////////////////////////////////////////////////////////////////////////

@@ -461,6 +461,7 @@ namespace torvaDex
       sRRR.Items.Add(mnuF1);
       sRRR.Items.Add(mnuMent);
       sRRR.Items.Add(mnuMentMaskent);
+      sRRR.Items.Add(mnuJegyzet);
       sRRR.Items.Add(mnuF2);
       sRRR.Items.Add(mnuNyomtat);
       sRRR.Items.Add(mnuF3);
