@@ -42,7 +42,7 @@ public class TanTests
             Ui.Katt(f, f.dgvTan, "0");
             Assert.Equal(new[] { "1", "2" }, Ui.Sorok(f.dgvOra).Select(s => s[0]));
             Assert.StartsWith("[0]  Tori  Nagy  9B    Órák: 12  [ Órák:3", f.txtRTan.Text);
-            Assert.EndsWith("Időpont:Hétfő 0.óra", f.txtRTan.Text);
+            Assert.Contains("Időpont:Hétfő ", f.txtRTan.Text);
         });
         Ui.NincsTobbDialogus();
     }

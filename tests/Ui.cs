@@ -41,11 +41,17 @@ static class Ui
             System.Data.DataTable dt = CDb.dsDB.Tables["Nev2002"];
             dt.PrimaryKey = null; dt.Constraints.Clear(); dt.Columns.Clear();
             var kesz = new ManualResetEvent(false);
-            szal = new Thread(() => { form = new FormVez(); form.Shown += (s, e) => kesz.Set(); Application.Run(form); });
+            Exception hiba = null;
+            szal = new Thread(() =>
+            {
+                try { form = new FormVez(); form.Shown += (s, e) => kesz.Set(); Application.Run(form); }
+                catch (Exception e) { hiba = e; kesz.Set(); }
+            });
             szal.SetApartmentState(ApartmentState.STA);
             szal.IsBackground = true;
             szal.Start();
             Assert.True(kesz.WaitOne(30000), "the main window did not open");
+            Assert.Null(hiba);
             return form;
         }
     }
@@ -72,8 +78,9 @@ static class Ui
     /// <summary>A fresh, empty timetable: File→Bezárás without saving.</summary>
     public static void Uj()
     {
-        Run(f => { CAkt.menteni = false; Menu(f, f.mnuBezaras); });
+        Run(f => { CAkt.menteni = false; Menu(f, f.mnuBezaras); CAkt.fileNev = CAkt.initFileNev; });
         if (CAkt.napDb != 5) { Valasz("Yes"); Run(f => Gomb(f, "rdoNapDb5")); }
+        lock (valaszok) valaszok.Clear();
         Dialogusok.Clear();
         Varatlan.Clear();
     }
@@ -195,7 +202,7 @@ static class Ui
                 string v = null;
                 lock (valaszok) if (valaszok.Count > 0) v = valaszok.Dequeue();
                 FieldInfo fi = d.GetType().GetField("msgbox_text", Minden);
-                string szoveg = d.Text + ": " + (fi == null ? "" : fi.GetValue(d));
+                string szoveg = d.Text + ": " + (fi != null ? fi.GetValue(d) : string.Join("|", Osszes(d).OfType<Label>().Select(l => l.Text)));
                 lock (Dialogusok) Dialogusok.Add(szoveg);
                 if (v == null) { Varatlan.Add(szoveg); v = "Cancel"; }
                 string valasz = v;
