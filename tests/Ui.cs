@@ -145,6 +145,9 @@ static class Ui
             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
     }
 
+    /// <summary>The hours column of a name list's row.</summary>
+    public static string Ora(DataGridView g, string nev) { return Sorok(g).Single(s => s[0] == nev)[1].Trim(); }
+
     public static string Cella(DataGridView g, int sor, int nap) { return Convert.ToString(g[nap + 1, sor].Value); }
 
     /// <summary>Names by type through the Név tab, as a user types them.</summary>
