@@ -5,6 +5,30 @@ using torvaDex;
 public class NezetTests
 {
     [Fact]
+    public void NevHeteOraJeloltCellaiCsoportszamok()
+    {
+        Ui.Uj();
+        Ui.Run(f =>
+        {
+            TanTests.Nevsor(f);
+            Ui.Tan(f, "Kovacs", "Matek", "9A", "2");
+            Ui.Tan(f, "Kovacs", "Tori", "9B", "1");
+            Ui.Elhelyez(f, "0", 0, 2, 0);
+            Ui.Katt(f, f.dgvCs, "9B");
+            Ui.Katt(f, f.dgvRNev, 4, 2);
+            Ui.Menu(f, f.mnuRNevTilt);
+            Ui.Katt(f, f.dgvOk, "Kovacs");
+            Assert.StartsWith("Oktató:  Kovacs  [ Órák:3", f.txtRNev.Text);
+            Assert.Equal(new[] { "", "Matek 9A", "Matek 9A", "" }, new[] { 1, 2, 3, 4 }.Select(y => Ui.Cella(f.dgvRNev, y, 0).Trim()));
+            Ui.Katt(f, f.dgvTan, "1");
+            Assert.Equal(new[] { "", "*", "*", "" }, new[] { 1, 2, 3, 4 }.Select(y => Ui.Cella(f.dgvRTan, y, 0)));
+            Assert.Equal("Tiltás", Ui.Cella(f.dgvRTan, 4, 1));
+            Assert.Equal(new[] { "", "   1 db", "   1 db", "" }, new[] { 1, 2, 3, 4 }.Select(y => Ui.Cella(f.dgvRSta, y, 0)));
+        });
+        Ui.NincsTobbDialogus();
+    }
+
+    [Fact]
     public void HelyisegTipusKattintvaASajatHetetMutatja()
     {
         Ui.Uj();

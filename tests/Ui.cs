@@ -186,7 +186,15 @@ static class Ui
         Katt(f, f.dgvTan, 0);
         Katt(f, f.dgvOra, 0);
         Menu(f, f.mnuHtForgat);
-        Katt(f, f.dgvRTan, 2, 1);
+        Elhelyez(f, "0", 0, 2, 0);
+    }
+
+    /// <summary>Places an hour of the lesson in the given row at a cell of Órarend-Tan (Tantárgy→Elhelyez).</summary>
+    public static void Elhelyez(FormVez f, string tan, int ora, int sor, int nap)
+    {
+        Katt(f, f.dgvTan, tan);
+        Katt(f, f.dgvOra, ora);
+        Katt(f, f.dgvRTan, sor, nap + 1);
         Menu(f, f.mnuElhFix);
     }
 
