@@ -1376,7 +1376,7 @@ namespace torvaDex
             for (int index = 0; index < this.oraDb; index++)
             {
                 int kivNap = napK[index];
-                if (kivNap <= hetSplit)
+                if (kivNap < hetSplit)
                 {
                     kivOraDb1++;
                     if (min1 > kivNap) min1 = kivNap;
