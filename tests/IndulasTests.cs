@@ -24,4 +24,14 @@ public class IndulasTests
             Assert.Equal("Hétfő", f.dgvRNev.Columns[1].Name);
         });
     }
+
+    [Fact]
+    public void Nevjegy()
+    {
+        Ui.Uj();
+        Ui.Valasz("Rendben");
+        Ui.Run(f => Ui.Menu(f, f.mnuVerzio));
+        Assert.Equal(new[] { "Névjegy: Órarendkészítő program|Verzió: 6.1.5|Mintaceg Tel: 00 000000; 00 0000000\n\re-cím: info@mintaceg.example|Jogos felhasználó: **********" }, Ui.Dialogusok);
+        Ui.NincsTobbDialogus();
+    }
 }
