@@ -217,6 +217,8 @@ static class Ui
                 lock (Dialogusok) Dialogusok.Add(szoveg);
                 if (v == null) { Varatlan.Add(szoveg); v = "Cancel"; }
                 string valasz = v;
+                // A file dialog fills its file name box after it shows: the answer waits for that.
+                if (fi == null) Thread.Sleep(300);
                 d.BeginInvoke((Action)(() => Nyom(d, valasz)));
             }
         }
