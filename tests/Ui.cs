@@ -68,13 +68,6 @@ static class Ui
         if (hiba != null) throw new Exception(hiba.Message, hiba);
     }
 
-    public static T Run<T>(Func<FormVez, T> lepes)
-    {
-        T r = default(T);
-        Run(f => { r = lepes(f); });
-        return r;
-    }
-
     /// <summary>A fresh, empty timetable: File→Bezárás without saving.</summary>
     public static void Uj()
     {
