@@ -18,7 +18,7 @@ using torvaDex;
 static class Ui
 {
     static FormVez form;
-    static Thread szal;
+    static Thread szal, figyelo;
     static readonly Queue<string> valaszok = new Queue<string>();
     public static readonly List<string> Dialogusok = new List<string>();
     public static readonly List<string> Varatlan = new List<string>();
@@ -28,7 +28,6 @@ static class Ui
     {
         // size.ini, saved timetables and the print's text files go to a folder of this run.
         Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "orarend-" + Guid.NewGuid().ToString("N"))).FullName);
-        new Thread(Figyel) { IsBackground = true }.Start();
     }
 
     /// <summary>Starts the program if it isn't running; a closed form means a new start, as after an exit.</summary>
@@ -44,7 +43,14 @@ static class Ui
             Exception hiba = null;
             szal = new Thread(() =>
             {
-                try { form = new FormVez(); form.Shown += (s, e) => kesz.Set(); Application.Run(form); }
+                try
+                {
+                    // Mono's X11 driver now and then fails to open the display when its first use is
+                    // inside the window system's type initializers; it is made once up front instead.
+                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")?
+                        .GetMethod("GetInstance", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(null, null);
+                    form = new FormVez(); form.Shown += (s, e) => kesz.Set(); Application.Run(form);
+                }
                 catch (Exception e) { hiba = e; kesz.Set(); }
             });
             szal.SetApartmentState(ApartmentState.STA);
@@ -52,6 +58,8 @@ static class Ui
             szal.Start();
             Assert.True(kesz.WaitOne(30000), "the main window did not open");
             Assert.Null(hiba);
+            // The watcher starts once the window system is up: it reads Application.OpenForms.
+            if (figyelo == null) { figyelo = new Thread(Figyel) { IsBackground = true }; figyelo.Start(); }
             return form;
         }
     }
@@ -71,8 +79,8 @@ static class Ui
     /// <summary>A fresh, empty timetable: File→Bezárás without saving.</summary>
     public static void Uj()
     {
+        if (CAkt.napDb != 5) { Valasz("Yes"); Run(f => { CAkt.menteni = false; Gomb(f, "rdoNapDb5"); }); }
         Run(f => { CAkt.menteni = false; Menu(f, f.mnuBezaras); CAkt.fileNev = CAkt.initFileNev; });
-        if (CAkt.napDb != 5) { Valasz("Yes"); Run(f => Gomb(f, "rdoNapDb5")); }
         lock (valaszok) valaszok.Clear();
         Dialogusok.Clear();
         Varatlan.Clear();
