@@ -16,6 +16,7 @@ namespace torvaDex
             if (obj == this.mnuUj)
             {
                 CFile06.FileUj();
+                this.KiirGridMind();
                 TextMindClear();
                 TextEgyebClear();
                 this.Text = CStr.OrarendFejlec();

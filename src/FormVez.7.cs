@@ -595,6 +595,7 @@ namespace torvaDex
           if(CFile06.FileBezaras())
           {
             CAkt.napDb = 5;
+            KiirGridMind();
             LocationGet();
             LocationSet();
             TextHuMindElhInit();
@@ -617,6 +618,7 @@ namespace torvaDex
           if(CFile06.FileBezaras())
           {
             CAkt.napDb = 6;
+            KiirGridMind();
             LocationGet();
             LocationSet();
             TextHuMindElhInit();
@@ -639,6 +641,7 @@ namespace torvaDex
           if(CFile06.FileBezaras())
           {
             CAkt.napDb = 10;
+            KiirGridMind();
             LocationGet();
             LocationSet();
             TextHuMindElhInit();

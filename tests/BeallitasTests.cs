@@ -12,11 +12,14 @@ public class BeallitasTests
     public void NapokSzamaEsRacsMeretek()
     {
         Ui.Uj();
-        Ui.Valasz("Yes", "Yes", "No");
+        Ui.Valasz("Yes", "No", "Yes", "No");
         Ui.Run(f =>
         {
+            TanTests.Nevsor(f);
+            Ui.Tan(f, "Kovacs", "Matek", "9A", "21");
             Ui.Gomb(f, "rdoNapDb10");
             Assert.Equal(10, CAkt.napDb);
+            Assert.Empty(new[] { f.dgvOk, f.dgvTa, f.dgvCs, f.dgvHt, f.dgvHe, f.dgvTan }.SelectMany(Ui.Sorok));
             Assert.Equal(new[] { "Hétfő-a", "Kedd-a", "Szerda-a", "Csütörtök-a", "Péntek-a", "Hétfő-b", "Kedd-b", "Szerda-b", "Csütörtök-b", "Péntek-b" }, Napok(f.dgvRTan));
             Ui.Gomb(f, "rdoNapDb6");
             Assert.Equal("Szombat", Napok(f.dgvRNev).Last());

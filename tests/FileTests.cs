@@ -54,6 +54,7 @@ public class FileTests
             Assert.Equal("21", CStr.TanOrakTxt(0));
             Ui.Nevek(f, "rdoNevHe", "L3");
             Ui.Menu(f, f.mnuUj);
+            Assert.Empty(new[] { f.dgvOk, f.dgvTa, f.dgvCs, f.dgvHt, f.dgvHe, f.dgvTan }.SelectMany(Ui.Sorok));
             Assert.Equal(3, f.Mezo<TabControl>("tabDralaria").SelectedIndex);
             Ui.Nevek(f, "rdoNevOk", "Uj");
             Assert.Equal(new[] { "Uj" }, Ui.Sorok(f.dgvOk).Select(s => s[0]));
