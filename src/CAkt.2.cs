@@ -317,7 +317,7 @@ namespace torvaDex {
         }
       }//for
       int iM=0;
-      string[] svNev=new string[vkDarab];
+      string[] svNev=new string[vslHova.Count];
       foreach(DictionaryEntry de in vslHova) {
         svNev[iM]=(string)de.Value;
         iM++;

@@ -398,7 +398,6 @@ namespace torvaDex
 							{
 								o3 = CNev.NevGet(5, s_he);
 								o3.jel = true;
-								s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
 							}
 						}
 						break;

@@ -796,7 +796,8 @@ namespace torvaDex
                         {
                             if (this.mm[sor, nap, n] == -4 ||
                                 this.mm[sor, nap, n] == -2 ||
-                                this.mm[sor, nap, n] == -3)
+                                this.mm[sor, nap, n] == -3 ||
+                                this.mm[sor, nap, n] == -6)
                                 continue;
 
                             int osszsulyakMin = 0;

@@ -829,7 +829,7 @@ namespace torvaDex
                      oNevHt.dralariaFix[y,ter] = false;
                      }
          }
-         // The ht field is cleared after removal, but the he field is kept.
+         // A room that a placement chose for the hour's room type (ht) is cleared after removal.
          if (!sHe.Equals("")) matOra[i,pOraNr].he = "";
 
              } // for i

@@ -85,12 +85,11 @@ namespace torvaDex {//%Tan
 			tan.ElhDelTan((int)napenumElhFajta.mind);
 
 			//bevitel int-be
-			char[] scs2 = pOraSzam.ToCharArray();
+			char[] scs2 = pOraSzam.Where(char.IsDigit).ToArray();
             int leng2 = scs2.Length;
 			int[] sa2 = new int[leng2];
 			k = 0;
-			// Every character must be a digit here, because Convert.ToInt32 throws on anything
-			// else.
+			// As in KeziTanUj, only the digits become hours.
 			for (; k < leng2; k++) sa2[k] = Convert.ToInt32(scs2[k].ToString());
 
             //ok, ta, cs modosítás

@@ -9,19 +9,25 @@ public class CsatTests
 
     static string[] Csat(FormVez f) { return f.Mezo<ListBox>("lstCsat").Items.Cast<string>().Select(s => s.Substring(0, s.IndexOf("    "))).ToArray(); }
 
+    /// <summary>Lesson 0 (Matek, Kovacs, 9A) and lesson 1 (Tori, Nagy, 9B), two hours each, joined into one band.</summary>
+    public static void Csatolt(FormVez f)
+    {
+        TanTests.Nevsor(f);
+        Ui.Tan(f, "Kovacs", "Matek", "9A", "2");
+        Ui.Tan(f, "Nagy", "Tori", "9B", "2");
+        Ui.Katt(f, f.dgvTan, "0");
+        Ui.Gomb(f, "butCsatStart");
+        Ui.Katt(f, f.dgvTan, "1");
+        Ui.Gomb(f, "butCsatNext");
+    }
+
     [Fact]
     public void CsatolasCsereKivetel()
     {
         Ui.Uj();
         Ui.Run(f =>
         {
-            TanTests.Nevsor(f);
-            Ui.Tan(f, "Kovacs", "Matek", "9A", "2");
-            Ui.Tan(f, "Nagy", "Tori", "9B", "2");
-            Ui.Katt(f, f.dgvTan, "0");
-            Ui.Gomb(f, "butCsatStart");
-            Ui.Katt(f, f.dgvTan, "1");
-            Ui.Gomb(f, "butCsatNext");
+            Csatolt(f);
             Assert.Equal(new[] { "0|:1|Matek", "0|:2|Tori" }, Ui.Sorok(f.dgvTan).Select(s => s[0].Trim() + "|" + s[1] + "|" + s[2]));
             Assert.Equal(new[] { "[0/1]  Matek  Kovacs  9A", "[0/2]  Tori  Nagy  9B" }, Csat(f));
 

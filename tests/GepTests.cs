@@ -31,6 +31,25 @@ public class GepTests
     }
 
     [Fact]
+    public void CsoportSzabalyaAltalTiltottCellaTiltottMarad()
+    {
+        Ui.Uj();
+        Ui.Run(f =>
+        {
+            CsatTests.Csatolt(f);
+            CNev.NevGet(2, "9A").dralariaPer[3, 1] = -6;
+            CNev b = CNev.NevGet(2, "9B");
+            b.dralariaPer[3, 1] = -5;
+            b.perSuly = 10;
+            CGep g = new CGep(0);
+            g.MMInit();
+            g.MMKerFeltolt();
+            g.MMFeltolt();
+            Assert.Equal(-6, g.mm[3, 1, 0]);
+        });
+    }
+
+    [Fact]
     public void NapokTavolsagaOtEsTizNapnal()
     {
         Ui.Uj();
