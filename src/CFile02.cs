@@ -46,8 +46,9 @@ namespace torvaDex
 				{
 					case DialogResult.Yes:
 						CFile06.FileMent06(1);
-						// Everything is cleared before the file dialog opens, so cancelling the
-						// dialog still leaves an empty timetable.
+						// A cancelled save keeps the data. Everything is cleared before the file
+						// dialog opens, so cancelling that dialog leaves an empty timetable.
+						if (CAkt.menteni == true) return;
 						CAkt.AllomanyDel(true);
 						MegnyitasIskola();
 						break;
@@ -86,7 +87,11 @@ namespace torvaDex
 			if (ofd1.ShowDialog() == DialogResult.OK)
 				CAkt.fileNev = ofd1.FileName;
 			else
+			{
+				// The cleared timetable no longer belongs to the previous file.
+				CAkt.fileNev = CAkt.initFileNev;
 				return;
+			}
 
 
 			sr = File.OpenText(CAkt.fileNev);
@@ -95,16 +100,17 @@ namespace torvaDex
 			// File version
 			s1 = sr.ReadLine();
 			// The three numbers are read before the tag is checked, so they can be shown in the
-			// rejection message. A non-numeric line here throws out of the method with the reader
-			// left open.
-			n1 = System.Convert.ToInt32(sr.ReadLine());
-			n2 = System.Convert.ToInt32(sr.ReadLine());
-			n3 = System.Convert.ToInt32(sr.ReadLine());
-			if (s1.Equals("eSkola") == false)
+			// rejection message. A line that is not a number reads as 0.
+			System.Int32.TryParse(sr.ReadLine(), out n1);
+			System.Int32.TryParse(sr.ReadLine(), out n2);
+			System.Int32.TryParse(sr.ReadLine(), out n3);
+			if (s1 == null || s1.Equals("eSkola") == false)
 			{
 				MessageBox.Show(CL.Get("2602") + " " +
 					CL.Get("0012") + ": " + n1 + "/" + n2 + "/" + n3,
 					CL.Get("0030"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				sr.Close();
+				CAkt.fileNev = CAkt.initFileNev;
 				return;
 			}
 
@@ -151,6 +157,7 @@ namespace torvaDex
 				{
 					case DialogResult.Yes:
 						CFile06.FileMent06(1);
+						if (CAkt.menteni == true) return;
 						CAkt.AllomanyDel(true);
 						Megnyitas02();
 						break;
@@ -204,7 +211,10 @@ namespace torvaDex
 				CAkt.fileNev = ofd1.FileName;
 			}
 			else
+			{
+				CAkt.fileNev = CAkt.initFileNev;
 				return;
+			}
 
 
 			sr = File.OpenText(CAkt.fileNev);
@@ -219,9 +229,9 @@ namespace torvaDex
 			// elemi tárgy1 tá2/t3 umys sly fiks pref
 
 			// File version
-			n1 = System.Convert.ToInt32(sr.ReadLine());
-			n2 = System.Convert.ToInt32(sr.ReadLine());
-			n3 = System.Convert.ToInt32(sr.ReadLine());
+			System.Int32.TryParse(sr.ReadLine(), out n1);
+			System.Int32.TryParse(sr.ReadLine(), out n2);
+			System.Int32.TryParse(sr.ReadLine(), out n3);
 			// Only version 2002 is accepted; n2 and n3 are read only so they can appear in the
 			// rejection message.
 			if (n1 != 2002)
@@ -229,6 +239,8 @@ namespace torvaDex
 				MessageBox.Show(CL.Get("2602") + " " + 
 					CL.Get("0012") + ": " + n1 + "/" + n2 + "/" + n3,
 					CL.Get("0030"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+				sr.Close();
+				CAkt.fileNev = CAkt.initFileNev;
 				return;
 			}
 
@@ -310,8 +322,9 @@ namespace torvaDex
 					n3 = System.Convert.ToInt32(s1.Substring(k1));
 
 					// The two names are resolved through the "Nev2002" ids. When a lookup fails,
-					// the name from the previous line stays in use, because the strings are not
-					// reset inside the loop.
+					// the name stays empty.
+					s_elem_um = "";
+					s_elem_hetiora = "";
 					dr1 = CDb.dsDB.Tables["Nev2002"].Rows.Find(id);
 					if (dr1 != null)
 						s_elem_um = dr1["Nev"].ToString();
@@ -350,8 +363,7 @@ namespace torvaDex
 					int heti_ora = System.Convert.ToInt32(sr.ReadLine());
 					int h = System.Convert.ToInt32(sr.ReadLine());
 					// All seven header values are read for every entry, but only entries with stip
-					// 1 create lessons and read their h sub-records. Any other stip leaves those
-					// sub-records unread, and the next entry would start in the middle of them.
+					// 1 create lessons from their h sub-records. Any other stip reads past them.
 					if (stip == 1)
 					{
 						tantId = COra.TanIdUj();
@@ -365,8 +377,10 @@ namespace torvaDex
 							i2 = System.Convert.ToInt32(sr.ReadLine());
 							i3 = System.Convert.ToInt32(sr.ReadLine());
 							i4 = System.Convert.ToInt32(sr.ReadLine());
-							// As with the names above, a failed id lookup keeps the name from the
-							// previous lesson, not an empty string.
+							// As with the names above, a failed id lookup leaves an empty string.
+							s_ok = "";
+							s_ta = "";
+							s_cs = "";
 							dr1 = CDb.dsDB.Tables["Nev2002"].Rows.Find(i2);
 							if (dr1 != null)
 							{
@@ -446,6 +460,13 @@ namespace torvaDex
 
 
 						}
+					}
+					else
+					{
+						// Each sub-record is 4 lines and 12 records of 8, so the next entry
+						// starts at its own line.
+						for (index = 1; index <= h * (4 + 12 * 8); index++)
+							sr.ReadLine();
 					}
 				}
 

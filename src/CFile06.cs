@@ -40,9 +40,10 @@ namespace torvaDex
 
             if (result == DialogResult.Yes)
             {
-                // FileMent06(1) always opens the Save As dialog. If it is cancelled, the data is
-                // still discarded and the flag is cleared.
+                // FileMent06(1) always opens the Save As dialog. If it is cancelled, nothing is
+                // written and the data is kept with its unsaved flag.
                 FileMent06(1);
+                if (CAkt.menteni) return;
                 CAkt.AllomanyDel(true);
             }
             else if (result == DialogResult.No)
@@ -64,7 +65,7 @@ namespace torvaDex
             {
                 CAkt.AllomanyDel(true);
                 // The data is cleared before the open dialog appears, so cancelling the dialog
-                // leaves an empty timetable.
+                // leaves an empty timetable with no file name.
                 CFile06.Megnyitas06();
                 CAkt.menteni = false;
                 return;
@@ -76,6 +77,7 @@ namespace torvaDex
             if (result == DialogResult.Yes)
             {
                 FileMent06(1);
+                if (CAkt.menteni) return;
                 CAkt.AllomanyDel(true);
                 CFile06.Megnyitas06();
             }
@@ -109,6 +111,7 @@ namespace torvaDex
             if (result == DialogResult.Yes)
             {
                 FileMent06(1);
+                if (CAkt.menteni) return false;
                 CAkt.menteni = false;
                 CAkt.AllomanyDel(true);
 
@@ -140,7 +143,8 @@ namespace torvaDex
                 {
                     FileMent06(1);
 
-                    return true;
+                    // A cancelled save dialog keeps the program running.
+                    return !CAkt.menteni;
                 }
                 else if (result == DialogResult.No)
                 {
@@ -194,10 +198,6 @@ namespace torvaDex
                     }
                     break;
             }
-
-            // The unsaved flag is cleared even if the dialog was cancelled and nothing was
-            // written.
-            CAkt.menteni = false;
         }
 
         public static void Ment06()
@@ -300,6 +300,8 @@ namespace torvaDex
             }
 
             sw.Close();
+            // Only a written file clears the unsaved flag.
+            CAkt.menteni = false;
         }
 
         public static void Megnyitas06()
@@ -312,15 +314,18 @@ namespace torvaDex
             if (dlg.ShowDialog() == DialogResult.OK)
                 CAkt.fileNev = dlg.FileName;
             else
+            {
+                // The cleared timetable no longer belongs to the previous file.
+                CAkt.fileNev = CAkt.initFileNev;
                 return;
+            }
 
             StreamReader sr = File.OpenText(CAkt.fileNev);
-            // The three header lines are read before any check, so a file that is too short or
-            // holds non-numeric text makes Convert.ToInt32 throw here instead of showing the
-            // message below.
-            int prjId = Convert.ToInt32(sr.ReadLine()); // azonosító (6)
-            int allVerzio = Convert.ToInt32(sr.ReadLine()); // Állomány verzió (1)
-            int elemDb = Convert.ToInt32(sr.ReadLine()); // Elemszám (5)
+            // The three header lines are read before any check; a line that is missing or not a
+            // number reads as 0, so such a file gets the message below.
+            int.TryParse(sr.ReadLine(), out int prjId); // azonosító (6)
+            int.TryParse(sr.ReadLine(), out int allVerzio); // Állomány verzió (1)
+            int.TryParse(sr.ReadLine(), out int elemDb); // Elemszám (5)
 
             // Only id 6 and version 1 are accepted. The third header value is read but not
             // checked, and it only appears in the message.
@@ -330,6 +335,8 @@ namespace torvaDex
                     prjId + "/" + allVerzio + "/" + elemDb,
                     CL.Get("0030"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 sr.Close();
+                // The rejected file is not the open one, so a later save cannot overwrite it.
+                CAkt.fileNev = CAkt.initFileNev;
                 return;
             }
 

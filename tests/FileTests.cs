@@ -66,6 +66,32 @@ public class FileTests
     }
 
     [Fact]
+    public void MegszakitottMentesEsMegnyitasNemVesztAdatot()
+    {
+        Ui.Uj();
+        string fn = Path.GetFullPath("megszakit.dralaria");
+        Ui.Valasz(fn, "Cancel", "Yes", "Cancel", "Yes", "Cancel", "Cancel", "Cancel", "Yes", "Cancel");
+        Ui.Run(f =>
+        {
+            Ui.Nevek(f, "rdoNevOk", "Kovacs");
+            Ui.Menu(f, f.mnuMent);
+            Ui.Nevek(f, "rdoNevOk", "Nagy");
+            Ui.Menu(f, f.mnuMentMaskent);
+            Ui.Menu(f, f.mnuUj);
+            Ui.Menu(f, f.mnuBezaras);
+            Assert.Equal(new[] { "Kovacs", "Nagy" }, Ui.Sorok(f.dgvOk).Select(s => s[0]));
+            Ui.Menu(f, f.mnuMent);
+            Ui.Menu(f, f.mnuImportIskola);
+            Ui.Menu(f, f.mnuMent);
+            Ui.Nevek(f, "rdoNevOk", "Kiss");
+            Ui.Menu(f, f.mnuKilep);
+        });
+        Assert.False(Ui.Vege(1000));
+        Assert.Contains("Nagy", File.ReadAllLines(fn));
+        Ui.NincsTobbDialogus();
+    }
+
+    [Fact]
     public void MasAzonositoVagyVerzioNemOlvashato()
     {
         Ui.Uj();
@@ -73,14 +99,20 @@ public class FileTests
         File.WriteAllLines("rossz02.dralaria", new[] { "2001", "0", "0", "5" });
         File.WriteAllLines("rosszIskola.dralaria", new[] { "Iskola", "1", "2", "3", "0", "Kovacs" });
         string p = Path.GetFullPath("rossz.dralaria");
-        Ui.Valasz(p, "OK", Path.GetFullPath("rossz02.dralaria"), "OK", Path.GetFullPath("rosszIskola.dralaria"), "OK");
+        Ui.Valasz(p, "OK", "Cancel", Path.GetFullPath("rossz02.dralaria"), "OK", "Cancel", Path.GetFullPath("rosszIskola.dralaria"), "OK", "Cancel");
         Ui.Run(f =>
         {
             Ui.Menu(f, f.mnuMegnyitas);
+            Ui.Menu(f, f.mnuMent);
             Ui.Menu(f, f.mnuImport02);
+            Ui.Menu(f, f.mnuMent);
             Ui.Menu(f, f.mnuImportIskola);
+            Ui.Menu(f, f.mnuMent);
             Assert.Empty(Ui.Sorok(f.dgvOk));
         });
+        Assert.Equal("2001", File.ReadAllLines("rossz02.dralaria")[0]);
+        Assert.Equal("Iskola", File.ReadAllLines("rosszIskola.dralaria")[0]);
+        Assert.Equal("2", File.ReadAllLines(p)[1]);
         Assert.Equal(new[] { "6/2/5", "2001/0/0", "1/2/3" }, Ui.Dialogusok.Where(d => d.StartsWith("Hiba")).Select(d => d.Substring(d.LastIndexOf(' ') + 1)));
         Assert.All(Ui.Dialogusok.Where(d => d.StartsWith("Hiba")), d => Assert.StartsWith("Hiba történt!: Eltérő, nem olvasható verziót talált! Verzió: ", d));
         Ui.NincsTobbDialogus();
@@ -97,7 +129,10 @@ public class FileTests
             sorok.AddRange(new[] { x[0], x[1], "'" + x[2] + "'", "1" });
             for (int i = 0; i < 17 * 12; i++) sorok.Add(x[0] == "10" && i == 3 * 12 + 1 ? "-4" : "0");
         }
-        sorok.AddRange(new[] { "1", "0,4,13,14", "1", "0", "1", "1", "10", "11", "12", "2", "1", "0", "10", "11", "12" });
+        // The same link twice, then an entry of another subtype whose sub-record makes no lesson.
+        sorok.AddRange(new[] { "2", "0,4,13,14", "0,4,13,14", "2", "0", "2", "1", "10", "11", "12", "1", "1", "0", "10", "11", "12" });
+        for (int nap = 1; nap <= 12; nap++) sorok.AddRange(new[] { "1", "0", "0", "0", "-1", "-1", "-1", "1" });
+        sorok.AddRange(new[] { "0", "1", "1", "10", "11", "12", "2", "1", "0", "10", "11", "12" });
         for (int nap = 1; nap <= 12; nap++) sorok.AddRange(new[] { nap <= 2 ? "1" : "0", "0", "0", "0", "-1", "-1", "-1", "1" });
         File.WriteAllLines("regi.dralaria", sorok);
         File.WriteAllLines("iskola.dralaria", new[] { "eSkola", "1", "0", "0", "1", "Fizika", "2", "10B" });
