@@ -83,7 +83,7 @@ namespace torvaDex
             lblCim.Height = 2 * H;
             lblCim.TextAlign = ContentAlignment.MiddleCenter;
             lblCim.TabIndex = 2;
-            lblCim.Text = CL.Get("0022") + "\n\r" + CL.Get("0023");
+            lblCim.Text = CL.Get("0022") + "\r\n" + CL.Get("0023");
             // Advance by the double height so the next row clears both lines.
             Y += 2 * H + staticSpace;
 

@@ -28,7 +28,6 @@ namespace torvaDex
       Excel._Application t = CPr.appXL;
       t.ScreenUpdating = true;
       t.Visible = true;
-      t.Quit();
       }
 
     /// <summary>
@@ -116,7 +115,7 @@ namespace torvaDex
       
         // The header and logo go two rows below the last block, because r0 already points past the
         // gap.
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("4002");
@@ -128,9 +127,9 @@ namespace torvaDex
         for (c = prNapK - 1; c <= prNapZ - 1; c++)
           { c0++;
           // Each day takes one column per lesson; with lessons 1..8, day c0=2 starts at offset 9,
-          // and the +2 puts the day name in the column of that day's first lesson.
+          // and the +1 puts the day name in the column of that day's first lesson.
           c1 = ( c0 - 1) * (prOraZ - prOraK + 1) + 1; 
-          ws.Cells[1, c1 + 2] = CStr.NapTxt(c);
+          ws.Cells[1, c1 + 1] = CStr.NapTxt(c);
           }
           
         ws.Cells[2, 1] = CStr.TipTxt(prDralariaTip, 1);
@@ -196,7 +195,7 @@ namespace torvaDex
         r1 = r1 + 1;
         r1 = r1 + 1;
         r1 = r1 + 1;
-        ws.Cells[r1, 1] = CStr.OrarendFejlec ()+ "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r1, 1] = CStr.OrarendFejlec ()+ "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r1 = r1 + 1;
         ws.Cells[r1, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("4003");
@@ -291,7 +290,7 @@ namespace torvaDex
         
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("1704");
@@ -387,7 +386,7 @@ namespace torvaDex
       
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("1862");
@@ -440,7 +439,7 @@ namespace torvaDex
       
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("1732");
@@ -495,7 +494,7 @@ namespace torvaDex
       
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("2402");
@@ -526,8 +525,8 @@ namespace torvaDex
           r.Font.Size = 8;
           r0 = r0 + 1;
           string[] aX = CNev.NevSorted(k);
-          // st holds the text of the current free run; a run still open at the end of a day is not
-          // written.
+          // st holds the text of the current free run; a run still open at the end of a day is
+          // written after the day's scan.
           string st = "";
           foreach (string s in aX)
             { nev = s;
@@ -572,6 +571,10 @@ namespace torvaDex
                         }
                       }
                   }
+                if (napelso == false)
+                  { if (tart == true) st = st + "16";
+                  ws.Cells[r0, c] = st;
+                  }
                 }
               }
             }
@@ -581,7 +584,7 @@ namespace torvaDex
 
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("1824");
@@ -594,7 +597,7 @@ namespace torvaDex
         r0 = 1;
         r0 = r0 + 1;
         r0 = r0 + 1;
-        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:m");
+        ws.Cells[r0, 1] = CStr.OrarendFejlec () + "      " + System.DateTime.Now.ToString("yyyy.MM.dd.  H:mm");
         r0 = r0 + 1;
         ws.Cells[r0, 1] = CStr.CegLogo ();
         ws.Name = CL.Get("4044");

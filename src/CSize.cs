@@ -53,12 +53,9 @@ namespace torvaDex
 			// read before the failure are overwritten too.
 			try
 			{
-				sr = File.OpenText("size.ini");
-
+				using (sr = File.OpenText("size.ini"))
                 for (int i1 = 0; i1 < 51; i1++)
-					prvS[i1] = System.Convert.ToInt32(sr.ReadLine());
-
-				sr.Close();
+					prvS[i1] = System.Int32.Parse(sr.ReadLine());
 			}
 			catch
 			{

@@ -118,6 +118,7 @@ namespace torvaDex
           if(MessageBox.Show(nev + "\r\n\r\n" + CL.Get("0036"), CL.Get("2307") + ": " + CL.Get("1730") + ": " + CL.Get("2306"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
           ty = CNev.KeziNevDel(itip, nev);
+          txtNaplo.Text = ty + "\r\n" + txtNaplo.Text;
 
           CAkt.AllomanyAkt();
           // Only deleting a name also resets the Jel state.

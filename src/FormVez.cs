@@ -477,7 +477,7 @@ namespace torvaDex
       mnuMegnyitas.Click += new System.EventHandler(this.Menu_Click);
       mnuImport.Click += new System.EventHandler(this.Menu_Click);
       mnuBezaras.Click += new System.EventHandler(this.Menu_Click);
-      // File shortcuts are Ctrl+S save, Ctrl+M save as, Ctrl+P print and Ctrl+X exit. Menu
+      // File shortcuts are Ctrl+S save, Ctrl+M save as, Ctrl+P print and Alt+F4 exit. Menu
       // shortcuts are handled in the form's command-key processing, which sees the keystroke
       // before a focused text box does.
       mnuMent.ShortcutKeys = System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control;
@@ -487,7 +487,7 @@ namespace torvaDex
       mnuJegyzet.Click += new System.EventHandler(this.Menu_Click);
       mnuNyomtat.ShortcutKeys = System.Windows.Forms.Keys.P | System.Windows.Forms.Keys.Control;
       mnuNyomtat.Click += new System.EventHandler(this.Menu_Click);
-      mnuKilep.ShortcutKeys = System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Control;
+      mnuKilep.ShortcutKeys = System.Windows.Forms.Keys.F4 | System.Windows.Forms.Keys.Alt;
       mnuKilep.Click += new System.EventHandler(this.Menu_Click);
 
       /********* Imp2002 **********/

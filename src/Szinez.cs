@@ -29,7 +29,6 @@ namespace torvaDex
       {
       DataGrid grid = (DataGrid) (sender);
 
-      grid.CurrentCell = new DataGridCell (2, 3);
       DataGridTableStyle ts = grid.TableStyles [0];
       // The CurrencyManager comes from the table that matches the style's MappingName, which Paint
       // uses for row data.
@@ -40,6 +39,9 @@ namespace torvaDex
       Brush bBlue = new SolidBrush (Color.Blue);
       Brush bYellow = new SolidBrush (Color.Yellow);
       gc.PaintCol (g, rect, cm, 2, bYellow, bBlue, false);
+      bYellow.Dispose ();
+      bBlue.Dispose ();
+      g.Dispose ();
       }
     }
   }

@@ -31,7 +31,7 @@ public class IndulasTests
         Ui.Uj();
         Ui.Valasz("Rendben");
         Ui.Run(f => Ui.Menu(f, f.mnuVerzio));
-        Assert.Equal(new[] { "Névjegy: Órarendkészítő program|Verzió: 6.1.5|Mintaceg Tel: 00 000000; 00 0000000\n\re-cím: info@mintaceg.example|Jogos felhasználó: **********" }, Ui.Dialogusok);
+        Assert.Equal(new[] { "Névjegy: Órarendkészítő program|Verzió: 6.1.5|Mintaceg Tel: 00 000000; 00 0000000\r\ne-cím: info@mintaceg.example|Jogos felhasználó: **********" }, Ui.Dialogusok);
         Ui.NincsTobbDialogus();
     }
 }

@@ -10,7 +10,7 @@ public class NyomtatTests
     [InlineData("rdoPrFel", "Tantárgy-felosztás", "\t\t9A\t9B\t\r\n\t\t\t\t\r\nKovacs\tMatek\t1\t2\t3\r\n")]
     [InlineData("rdoPrNev", "Nevek", "Csoportok\t\r\n\t\r\n9A [1]\t9B [2]\r\n")]
     [InlineData("rdoPrKap", "Kapcsolatok", "\r\nLabor\tL1\r\n")]
-    [InlineData("rdoPrTilt", "Tiltás", "Csoport\tTiltás\r\n\t\r\n9A\tKedd 3\r\n9B\t\r\n")]
+    [InlineData("rdoPrTilt", "Tiltás", "Csoport\tTiltás\t\r\n\t\t\r\n9A\tKedd 3\tKedd 16\r\n9B\t\t\r\n")]
     [InlineData("rdoPrService", "Service", "\r\n\r\nÓrarend: noname.dralaria ")]
     public void NyolcElrendezesAzExcelbe(string rdo, string lap, string resz)
     {
@@ -24,12 +24,15 @@ public class NyomtatTests
             Ui.Katt(f, f.dgvCs, "9A");
             Ui.Katt(f, f.dgvRNev, 3, 2);
             Ui.Menu(f, f.mnuRNevTilt);
+            Ui.Katt(f, f.dgvRNev, 16, 2);
+            Ui.Menu(f, f.mnuRNevTilt);
             Ui.Menu(f, f.mnuNyomtat);
             Ui.Gomb(f, rdo);
             Ui.Gomb(f, "rdoPrCs");
             Ui.Gomb(f, "butPrRendben");
         });
         Assert.Contains(resz, File.ReadAllText(lap + ".txt"));
+        Assert.NotEmpty(torvaDex.CPr.appXL.Workbooks);
         Ui.NincsTobbDialogus();
     }
 }
