@@ -404,12 +404,12 @@ namespace torvaDex
 
         /// <summary>
         /// Builds the main menu strip with six top-level menus. Every leaf item is wired to the
-        /// shared Menu_Click, so that handler must tell items apart by sender. The strip itself is
-        /// a local; afterwards it is reachable only through Controls and the mnu fields.
+        /// shared Menu_Click, so that handler must tell items apart by sender. The strip is kept in
+        /// foMenu.
         /// </summary>
         public void FoMenuLetrehoz()
         {
-            System.Windows.Forms.MenuStrip dxoMenu = new System.Windows.Forms.MenuStrip();
+            foMenu = new System.Windows.Forms.MenuStrip();
             mnuFile = new System.Windows.Forms.ToolStripMenuItem();
             mnuTan = new System.Windows.Forms.ToolStripMenuItem();
             mnuNev = new System.Windows.Forms.ToolStripMenuItem();
@@ -418,19 +418,19 @@ namespace torvaDex
             mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             
             // The order of Items.Add is the left-to-right order on the menu bar.
-            dxoMenu.Items.Add(mnuFile);
-            dxoMenu.Items.Add(mnuTan);
-            dxoMenu.Items.Add(mnuNev);
-            dxoMenu.Items.Add(mnuKeres);
-            dxoMenu.Items.Add(mnuAblak);
-            dxoMenu.Items.Add(mnuHelp);
+            foMenu.Items.Add(mnuFile);
+            foMenu.Items.Add(mnuTan);
+            foMenu.Items.Add(mnuNev);
+            foMenu.Items.Add(mnuKeres);
+            foMenu.Items.Add(mnuAblak);
+            foMenu.Items.Add(mnuHelp);
             
 
-            dxoMenu.Dock = System.Windows.Forms.DockStyle.Top;
+            foMenu.Dock = System.Windows.Forms.DockStyle.Top;
             // WinForms docks the most recently added control first, so this strip, added after the
             // workspace controls, takes the top edge above any other top-docked panel. If it is
             // added earlier, other panels can end up above it.
-            Controls.Add(dxoMenu);
+            Controls.Add(foMenu);
 
             #region FileMenu
 
@@ -447,29 +447,27 @@ namespace torvaDex
       mnuF2 = new System.Windows.Forms.ToolStripSeparator();
       mnuF3 = new System.Windows.Forms.ToolStripSeparator();
       
-      // The drop-downs are ContextMenuStrip instances. The casts below are valid only because
-      // DropDown is assigned one of these here; replacing it with another drop-down type breaks
-      // them at run time.
-      System.Windows.Forms.ContextMenuStrip sRRR = new System.Windows.Forms.ContextMenuStrip();
+      // Each drop-down is a ContextMenuStrip, so its margins are set on it directly.
+      System.Windows.Forms.ContextMenuStrip cmsFile = new System.Windows.Forms.ContextMenuStrip();
 
-      // Separators split the File menu into groups: new/open/import/close, then save/save as, then
-      // print, then exit. Moving an Add moves the item on screen.
-      sRRR.Items.Add(mnuUj);
-      sRRR.Items.Add(mnuMegnyitas);
-      sRRR.Items.Add(mnuImport);
-      sRRR.Items.Add(mnuBezaras);
-      sRRR.Items.Add(mnuF1);
-      sRRR.Items.Add(mnuMent);
-      sRRR.Items.Add(mnuMentMaskent);
-      sRRR.Items.Add(mnuJegyzet);
-      sRRR.Items.Add(mnuF2);
-      sRRR.Items.Add(mnuNyomtat);
-      sRRR.Items.Add(mnuF3);
-      sRRR.Items.Add(mnuKilep);
+      // Separators split the File menu into groups: new/open/import/close, then save/save as/notes,
+      // then print, then exit. Moving an Add moves the item on screen.
+      cmsFile.Items.Add(mnuUj);
+      cmsFile.Items.Add(mnuMegnyitas);
+      cmsFile.Items.Add(mnuImport);
+      cmsFile.Items.Add(mnuBezaras);
+      cmsFile.Items.Add(mnuF1);
+      cmsFile.Items.Add(mnuMent);
+      cmsFile.Items.Add(mnuMentMaskent);
+      cmsFile.Items.Add(mnuJegyzet);
+      cmsFile.Items.Add(mnuF2);
+      cmsFile.Items.Add(mnuNyomtat);
+      cmsFile.Items.Add(mnuF3);
+      cmsFile.Items.Add(mnuKilep);
       
-      mnuFile.DropDown = sRRR;
-      ((System.Windows.Forms.ContextMenuStrip)mnuFile.DropDown).ShowCheckMargin = false;
-      ((System.Windows.Forms.ContextMenuStrip)mnuFile.DropDown).ShowImageMargin = false;
+      mnuFile.DropDown = cmsFile;
+      cmsFile.ShowCheckMargin = false;
+      cmsFile.ShowImageMargin = false;
       
       // Every File item shares Menu_Click. A new item needs its own branch there, or its click
       // does nothing visible.
@@ -495,12 +493,12 @@ namespace torvaDex
       mnuImportIskola = new System.Windows.Forms.ToolStripMenuItem();
       // mnuImport becomes a parent with two children that also route to Menu_Click. mnuImport
       // keeps its own Click subscription above.
-      System.Windows.Forms.ContextMenuStrip sRR1 = new System.Windows.Forms.ContextMenuStrip();
-      sRR1.Items.Add(mnuImport02);
-      sRR1.Items.Add(mnuImportIskola);
-      mnuImport.DropDown = sRR1;
-      ((System.Windows.Forms.ContextMenuStrip)mnuImport.DropDown).ShowCheckMargin = false;
-      ((System.Windows.Forms.ContextMenuStrip)mnuImport.DropDown).ShowImageMargin = false;
+      System.Windows.Forms.ContextMenuStrip cmsImport = new System.Windows.Forms.ContextMenuStrip();
+      cmsImport.Items.Add(mnuImport02);
+      cmsImport.Items.Add(mnuImportIskola);
+      mnuImport.DropDown = cmsImport;
+      cmsImport.ShowCheckMargin = false;
+      cmsImport.ShowImageMargin = false;
       mnuImport02.Click += new System.EventHandler(this.Menu_Click);
       mnuImportIskola.Click += new System.EventHandler(this.Menu_Click);
 
@@ -517,23 +515,23 @@ namespace torvaDex
          mnuT2 = new System.Windows.Forms.ToolStripSeparator();
          
          // Placement items and rotation items sit in three groups split by mnuT1 and mnuT2.
-         System.Windows.Forms.ContextMenuStrip sRR2 = new System.Windows.Forms.ContextMenuStrip();
+         System.Windows.Forms.ContextMenuStrip cmsTan = new System.Windows.Forms.ContextMenuStrip();
 
-         sRR2.Items.Add(mnuElhFixT);
-         sRR2.Items.Add(mnuElhDelT);
-         sRR2.Items.Add(mnuT1);
-         sRR2.Items.Add(mnuHtForgatT);
-         sRR2.Items.Add(mnuHeForgatT);
-         sRR2.Items.Add(mnuT2);
-         sRR2.Items.Add(mnuKerForgatT);
-         sRR2.Items.Add(mnuOktForgatT);
+         cmsTan.Items.Add(mnuElhFixT);
+         cmsTan.Items.Add(mnuElhDelT);
+         cmsTan.Items.Add(mnuT1);
+         cmsTan.Items.Add(mnuHtForgatT);
+         cmsTan.Items.Add(mnuHeForgatT);
+         cmsTan.Items.Add(mnuT2);
+         cmsTan.Items.Add(mnuKerForgatT);
+         cmsTan.Items.Add(mnuOktForgatT);
          
-         mnuTan.DropDown = sRR2;
+         mnuTan.DropDown = cmsTan;
          
-         ((System.Windows.Forms.ContextMenuStrip)mnuTan.DropDown).ShowCheckMargin = false;
-         ((System.Windows.Forms.ContextMenuStrip)mnuTan.DropDown).ShowImageMargin = false;
+         cmsTan.ShowCheckMargin = false;
+         cmsTan.ShowImageMargin = false;
          
-         // Shortcuts here are Ctrl+E, F, I, H, K and O. They must not reuse S, M, P or X from the
+         // Shortcuts here are Ctrl+E, F, I, H, K and O. They must not reuse S, M or P from the
          // File menu; a key bound to two items is handled by only one of them.
          mnuElhFixT.ShortcutKeys = System.Windows.Forms.Keys.E | System.Windows.Forms.Keys.Control;
          mnuElhFixT.Click += new System.EventHandler(this.Menu_Click);
@@ -555,16 +553,16 @@ namespace torvaDex
          mnuNevJav = new System.Windows.Forms.ToolStripMenuItem();
          mnuNevDel = new System.Windows.Forms.ToolStripMenuItem();
          
-         System.Windows.Forms.ContextMenuStrip sRR3 = new System.Windows.Forms.ContextMenuStrip();
+         System.Windows.Forms.ContextMenuStrip cmsNev = new System.Windows.Forms.ContextMenuStrip();
 
-         sRR3.Items.Add(mnuNevUj);
-         sRR3.Items.Add(mnuNevJav);
-         sRR3.Items.Add(mnuNevDel);
+         cmsNev.Items.Add(mnuNevUj);
+         cmsNev.Items.Add(mnuNevJav);
+         cmsNev.Items.Add(mnuNevDel);
          
-         mnuNev.DropDown = sRR3;
+         mnuNev.DropDown = cmsNev;
          
-         ((System.Windows.Forms.ContextMenuStrip)mnuNev.DropDown).ShowCheckMargin = false;
-         ((System.Windows.Forms.ContextMenuStrip)mnuNev.DropDown).ShowImageMargin = false;
+         cmsNev.ShowCheckMargin = false;
+         cmsNev.ShowImageMargin = false;
          
          mnuNevUj.Click += new System.EventHandler(this.Menu_Click);
          mnuNevJav.Click += new System.EventHandler(this.Menu_Click);
@@ -578,17 +576,17 @@ namespace torvaDex
          mnuK1 = new System.Windows.Forms.ToolStripSeparator();
          mnuNevSzabad = new System.Windows.Forms.ToolStripMenuItem();
          
-         System.Windows.Forms.ContextMenuStrip sRR4 = new System.Windows.Forms.ContextMenuStrip();
+         System.Windows.Forms.ContextMenuStrip cmsKeres = new System.Windows.Forms.ContextMenuStrip();
 
-         sRR4.Items.Add(mnuNevKeres);
-         sRR4.Items.Add(mnuJelInit);
-         sRR4.Items.Add(mnuK1);
-         sRR4.Items.Add(mnuNevSzabad);
+         cmsKeres.Items.Add(mnuNevKeres);
+         cmsKeres.Items.Add(mnuJelInit);
+         cmsKeres.Items.Add(mnuK1);
+         cmsKeres.Items.Add(mnuNevSzabad);
          
-         mnuKeres.DropDown = sRR4;
+         mnuKeres.DropDown = cmsKeres;
          
-         ((System.Windows.Forms.ContextMenuStrip)mnuKeres.DropDown).ShowCheckMargin = true;
-         ((System.Windows.Forms.ContextMenuStrip)mnuKeres.DropDown).ShowImageMargin = false;
+         cmsKeres.ShowCheckMargin = true;
+         cmsKeres.ShowImageMargin = false;
          
          mnuNevKeres.Click += new System.EventHandler(this.Menu_Click);
          mnuJelInit.Click += new System.EventHandler(this.Menu_Click);
@@ -603,15 +601,15 @@ namespace torvaDex
          mnuVisszarendez = new System.Windows.Forms.ToolStripMenuItem();
          mnuBeallitasMent = new System.Windows.Forms.ToolStripMenuItem();
 
-         System.Windows.Forms.ContextMenuStrip sRR5 = new System.Windows.Forms.ContextMenuStrip();
+         System.Windows.Forms.ContextMenuStrip cmsAblak = new System.Windows.Forms.ContextMenuStrip();
 
-         sRR5.Items.Add(mnuVisszarendez);
-         sRR5.Items.Add(mnuBeallitasMent);
+         cmsAblak.Items.Add(mnuVisszarendez);
+         cmsAblak.Items.Add(mnuBeallitasMent);
 
-         mnuAblak.DropDown = sRR5;
+         mnuAblak.DropDown = cmsAblak;
          
-         ((System.Windows.Forms.ContextMenuStrip)mnuAblak.DropDown).ShowCheckMargin = false;
-         ((System.Windows.Forms.ContextMenuStrip)mnuAblak.DropDown).ShowImageMargin = false;
+         cmsAblak.ShowCheckMargin = false;
+         cmsAblak.ShowImageMargin = false;
          
          mnuVisszarendez.Click += new System.EventHandler(this.Menu_Click);
          mnuBeallitasMent.Click += new System.EventHandler(this.Menu_Click);
@@ -621,23 +619,23 @@ namespace torvaDex
 
          mnuVerzio = new System.Windows.Forms.ToolStripMenuItem();
 
-         System.Windows.Forms.ContextMenuStrip sRR6 = new System.Windows.Forms.ContextMenuStrip();
+         System.Windows.Forms.ContextMenuStrip cmsHelp = new System.Windows.Forms.ContextMenuStrip();
 
-         sRR6.Items.Add(mnuVerzio);
+         cmsHelp.Items.Add(mnuVerzio);
 
-         mnuHelp.DropDown = sRR6;
+         mnuHelp.DropDown = cmsHelp;
          
-         ((System.Windows.Forms.ContextMenuStrip)mnuHelp.DropDown).ShowCheckMargin = false;
-         ((System.Windows.Forms.ContextMenuStrip)mnuHelp.DropDown).ShowImageMargin = false;
+         cmsHelp.ShowCheckMargin = false;
+         cmsHelp.ShowImageMargin = false;
          
          mnuVerzio.Click += new System.EventHandler(this.Menu_Click);
 
             #endregion
 
-            dxoMenu.ResumeLayout(false);
+            foMenu.ResumeLayout(false);
             // Lays the strip out once, after all drop-downs are attached, so its size is known
             // before the constructor goes on.
-            dxoMenu.PerformLayout();
+            foMenu.PerformLayout();
         }
 
       #endregion
