@@ -1,4 +1,4 @@
-#region osing
+#region using
 
 using System;
 using System.Drawing;
@@ -10,12 +10,6 @@ using System.Windows.Forms;
 
 namespace torvaDex
 {
-  #region using
-
-  using System.Drawing.Printing;
-
-  #endregion
-
   public partial class FormVez : Form
   {
     /// <summary>
@@ -37,8 +31,8 @@ namespace torvaDex
       splTop.Dock = DockStyle.Top;
       splTop.Height = 2;
 
-      panBotton = new Panel();
-      panBotton.Dock = DockStyle.Fill;
+      panBottom = new Panel();
+      panBottom.Dock = DockStyle.Fill;
 
       splTan = new Splitter();
       splTan.BackColor = Color.Blue;
@@ -89,7 +83,7 @@ namespace torvaDex
       tabOra.Dock = DockStyle.Top;
       // One third of the client height at build time, e.g. 600 px gives a 200 px lesson tab; the
       // user can then drag splOra.
-      tabOra.Height = (int)(mClh / 3);
+      tabOra.Height = mClh / 3;
       tabOra.SelectedIndex = 0;
       tabOra.TabIndex = 4;
 
@@ -132,12 +126,12 @@ namespace torvaDex
       tabDralaria.SelectedIndex = 0;
       tabDralaria.TabIndex = 7;
 
-      // Docking runs panTop, then splTop under it, then panBotton fills the rest. A splitter
+      // Docking runs panTop, then splTop under it, then panBottom fills the rest. A splitter
       // resizes the control docked just before it, so each splitter must stay right after its
       // control in docking order.
-      this.Controls.AddRange(new Control[] { panBotton,splTop,panTop });
+      this.Controls.AddRange(new Control[] { panBottom,splTop,panTop });
 
-      panBotton.Controls.AddRange(new Control[] { tabEgyeb,splDralaria,tabDralaria});
+      panBottom.Controls.AddRange(new Control[] { tabEgyeb,splDralaria,tabDralaria});
 
       panHtHe.Controls.AddRange(new Control[] { tabHe,splHt,tabHt});
 

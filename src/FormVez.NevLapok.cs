@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.Sql;
-using System.Data.SqlClient;
-using System.IO.Compression;
-using Excel;
 
 namespace torvaDex
 {
@@ -44,7 +40,7 @@ namespace torvaDex
             menuTan.ShowCheckMargin = false;
             menuTan.ShowImageMargin = false;
 
-            // Ktgrid
+            // Ora táblázat
             mnuElhFix = new ToolStripMenuItem();
             mnuElhFix.ShortcutKeys = Keys.Control | Keys.E;
             mnuElhFix.Click += new EventHandler(Menu_Click);
@@ -87,7 +83,7 @@ namespace torvaDex
             menuRNev.ShowCheckMargin = false;
             menuRNev.ShowImageMargin = false;
 
-            // Ki kiadás
+            // RTan táblázat
             mnuElhFixR = new ToolStripMenuItem();
             mnuElhFixR.Click += new EventHandler(Menu_Click);
             mnuElhDelR = new ToolStripMenuItem();
@@ -143,9 +139,9 @@ namespace torvaDex
             dgvTa.ReadOnly = true;
             dgvTa.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvTa.MultiSelect = false;
-            DataGridViewColumn ka1 = new DataGridViewTextBoxColumn(); dgvTa.Columns.Add(ka1);
-            DataGridViewColumn ka2 = new DataGridViewTextBoxColumn(); dgvTa.Columns.Add(ka2);
-            DataGridViewColumn ka3 = new DataGridViewCheckBoxColumn(); dgvTa.Columns.Add(ka3);
+            dgvTa.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvTa.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvTa.Columns.Add(new DataGridViewCheckBoxColumn());
             // The first column stays in view when the grid scrolls horizontally. Column reordering
             // is enabled below, but the frozen column keeps its place at the left.
             dgvTa.Columns[0].Frozen = true;
@@ -161,8 +157,7 @@ namespace torvaDex
             // below overrides it on every second row.
             cs.BackColor = Color.Empty;
             // The font keeps the grid's default family but fixes the size at 8 points.
-            Font font = new Font(dgvTa.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-            cs.Font = font;
+            cs.Font = new Font(dgvTa.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
             // One style object is shared by all three columns, so changing cs later changes every
             // column of this grid at once.
             for (int i = 0; i < 3; i++) dgvTa.Columns[i].DefaultCellStyle = cs;
@@ -216,9 +211,9 @@ namespace torvaDex
             dgvOk.ReadOnly = true;
             dgvOk.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvOk.MultiSelect = false;
-            DataGridViewColumn kb1 = new DataGridViewTextBoxColumn(); dgvOk.Columns.Add(kb1);
-            DataGridViewColumn kb2 = new DataGridViewTextBoxColumn(); dgvOk.Columns.Add(kb2);
-            DataGridViewColumn kb3 = new DataGridViewCheckBoxColumn(); dgvOk.Columns.Add(kb3);
+            dgvOk.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvOk.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvOk.Columns.Add(new DataGridViewCheckBoxColumn());
             dgvOk.Columns[0].Frozen = true;
             dgvOk.AllowUserToOrderColumns = true;
             dgvOk.AllowUserToResizeColumns = true;
@@ -229,8 +224,7 @@ namespace torvaDex
             cs.Alignment = DataGridViewContentAlignment.MiddleLeft;
             cs.ForeColor = Color.Black;
             cs.BackColor = Color.Empty;
-            Font font = new Font(dgvOk.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-            cs.Font = font;
+            cs.Font = new Font(dgvOk.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
             for (int i = 0; i < 3; i++) dgvOk.Columns[i].DefaultCellStyle = cs;
             dgvOk.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
             dgvOk.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
@@ -270,9 +264,9 @@ namespace torvaDex
             dgvCs.ReadOnly = true;
             dgvCs.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvCs.MultiSelect = false;
-            DataGridViewColumn kc1 = new DataGridViewTextBoxColumn(); dgvCs.Columns.Add(kc1);
-            DataGridViewColumn kc2 = new DataGridViewTextBoxColumn(); dgvCs.Columns.Add(kc2);
-            DataGridViewColumn kc3 = new DataGridViewCheckBoxColumn(); dgvCs.Columns.Add(kc3);
+            dgvCs.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvCs.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvCs.Columns.Add(new DataGridViewCheckBoxColumn());
             dgvCs.Columns[0].Frozen = true;
             dgvCs.AllowUserToOrderColumns = true;
             dgvCs.AllowUserToResizeColumns = true;
@@ -283,8 +277,7 @@ namespace torvaDex
             cs.Alignment = DataGridViewContentAlignment.MiddleLeft;
             cs.ForeColor = Color.Black;
             cs.BackColor = Color.Empty;
-            Font font = new Font(dgvCs.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-            cs.Font = font;
+            cs.Font = new Font(dgvCs.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
             for (int i = 0; i < 3; i++) dgvCs.Columns[i].DefaultCellStyle = cs;
             dgvCs.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
             dgvCs.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
@@ -324,9 +317,9 @@ namespace torvaDex
             dgvHt.ReadOnly = true;
             dgvHt.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvHt.MultiSelect = false;
-            DataGridViewColumn kb1 = new DataGridViewTextBoxColumn(); dgvHt.Columns.Add(kb1);
-            DataGridViewColumn kb2 = new DataGridViewTextBoxColumn(); dgvHt.Columns.Add(kb2);
-            DataGridViewColumn kb3 = new DataGridViewCheckBoxColumn(); dgvHt.Columns.Add(kb3);
+            dgvHt.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvHt.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvHt.Columns.Add(new DataGridViewCheckBoxColumn());
             dgvHt.Columns[0].Frozen = true;
             dgvHt.AllowUserToOrderColumns = true;
             dgvHt.AllowUserToResizeColumns = true;
@@ -337,8 +330,7 @@ namespace torvaDex
             cs.Alignment = DataGridViewContentAlignment.MiddleLeft;
             cs.ForeColor = Color.Black;
             cs.BackColor = Color.Empty;
-            Font font = new Font(dgvHt.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-            cs.Font = font;
+            cs.Font = new Font(dgvHt.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
             for (int i = 0; i < 3; i++) dgvHt.Columns[i].DefaultCellStyle = cs;
             dgvHt.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
             dgvHt.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
@@ -378,9 +370,9 @@ namespace torvaDex
             dgvHe.ReadOnly = true;
             dgvHe.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvHe.MultiSelect = false;
-            DataGridViewColumn kb1 = new DataGridViewTextBoxColumn(); dgvHe.Columns.Add(kb1);
-            DataGridViewColumn kb2 = new DataGridViewTextBoxColumn(); dgvHe.Columns.Add(kb2);
-            DataGridViewColumn kb3 = new DataGridViewCheckBoxColumn(); dgvHe.Columns.Add(kb3);
+            dgvHe.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvHe.Columns.Add(new DataGridViewTextBoxColumn());
+            dgvHe.Columns.Add(new DataGridViewCheckBoxColumn());
             dgvHe.Columns[0].Frozen = true;
             dgvHe.AllowUserToOrderColumns = true;
             dgvHe.AllowUserToResizeColumns = true;
@@ -391,8 +383,7 @@ namespace torvaDex
             cs.Alignment = DataGridViewContentAlignment.MiddleLeft;
             cs.ForeColor = Color.Black;
             cs.BackColor = Color.Empty;
-            Font font = new Font(dgvHe.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-            cs.Font = font;
+            cs.Font = new Font(dgvHe.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
             for (int i = 0; i < 3; i++) dgvHe.Columns[i].DefaultCellStyle = cs;
             dgvHe.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
             dgvHe.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;

@@ -44,19 +44,18 @@ namespace torvaDex
 			dgvTan.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 			// One style instance becomes the DefaultCellStyle of every column. A later change to
 			// one column's DefaultCellStyle properties therefore shows in all of them.
-			DataGridViewCellStyle columnHeaderStyle = new DataGridViewCellStyle();
-			columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			columnHeaderStyle.ForeColor = Color.Black;
+			DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
+			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+			cellStyle.ForeColor = Color.Black;
 			// Empty leaves the back color to inheritance, so the alternating light gray rows still
 			// show.
-			columnHeaderStyle.BackColor = Color.Empty;
+			cellStyle.BackColor = Color.Empty;
 			// The font keeps the grid's default family at 8 points.
-			Font newFont = new System.Drawing.Font(dgvTan.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-			columnHeaderStyle.Font =  newFont;
+			cellStyle.Font = new Font(dgvTan.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
 			// The bound 7 must equal the column count built above: 6 text columns plus 1 check box
 			// column. A column added or removed there needs both loops changed to match.
 			for(iInd = 0; iInd < 7; iInd++)
-				dgvTan.Columns[iInd].DefaultCellStyle = columnHeaderStyle;
+				dgvTan.Columns[iInd].DefaultCellStyle = cellStyle;
 			// Clicking a header sorts the rows, so row order here can differ from the order the
 			// rows were filled.
 			for(iInd = 0; iInd < 7; iInd++)
@@ -127,15 +126,14 @@ namespace torvaDex
 			dgvOra.ColumnHeadersVisible = true;
 			dgvOra.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			dgvOra.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-			DataGridViewCellStyle columnHeaderStyle = new DataGridViewCellStyle();
-			columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			columnHeaderStyle.ForeColor = Color.Black;
-			columnHeaderStyle.BackColor = Color.Empty;
-			Font newFont = new System.Drawing.Font(dgvOra.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
-			columnHeaderStyle.Font =  newFont;
+			DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
+			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+			cellStyle.ForeColor = Color.Black;
+			cellStyle.BackColor = Color.Empty;
+			cellStyle.Font = new Font(dgvOra.DefaultCellStyle.Font.FontFamily, 8, FontStyle.Regular);
 			// The bound 6 must equal the 6 columns added above.
 			for(iInd = 0; iInd < 6; iInd++)
-				dgvOra.Columns[iInd].DefaultCellStyle = columnHeaderStyle;
+				dgvOra.Columns[iInd].DefaultCellStyle = cellStyle;
 			for(iInd = 0; iInd < 6; iInd++)
 				dgvOra.Columns[iInd].SortMode = DataGridViewColumnSortMode.NotSortable;
 			dgvOra.AllowUserToAddRows = false;
@@ -533,7 +531,7 @@ namespace torvaDex
 			this.grbTan.Controls.Add(this.lblTanOraSzam);
 			this.txtTanTa = new TextBox();
 			this.txtTanTa.Location = new System.Drawing.Point(20, 49);
-			// The teacher, class and group boxes are read-only and are filled by code.
+			// The subject, teacher and group boxes are read-only and are filled by code.
 			// Text_Changed still fires when their text is set that way.
 			this.txtTanTa.ReadOnly = true;
 			this.txtTanTa.Size = new System.Drawing.Size(100, 24);
