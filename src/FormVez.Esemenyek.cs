@@ -24,35 +24,35 @@ namespace torvaDex
       {
         // kiTip codes used here are 0 Ok, 1 Ta, 2 Cs, 4 Ht and 5 He, the same codes Grid_Click
         // sets. Picking a type clears the name box.
-        CAkt.kiTip = 0;                       // Ok
+        CAkt.kiTip = CEnum.tip.ok;            // Oktató
         txtNev.Text = "";
         txtNev.Focus();
         return;
       }
       else if(obj == rdoNevTa)
       {
-        CAkt.kiTip = 1;                       // Tanár
+        CAkt.kiTip = CEnum.tip.ta;            // Tantárgy
         txtNev.Text = "";
         txtNev.Focus();
         return;
       }
       else if(obj == rdoNevCs)
       {
-        CAkt.kiTip = 2;                       // Csoport
+        CAkt.kiTip = CEnum.tip.cs;            // Csoport
         txtNev.Text = "";
         txtNev.Focus();
         return;
       }
       else if(obj == rdoNevHt)
       {
-        CAkt.kiTip = 4;                       // Helyiséggypár
+        CAkt.kiTip = CEnum.tip.ht;            // Helyiség-típus
         txtNev.Text = "";
         txtNev.Focus();
         return;
       }
       else if(obj == rdoNevHe)
       {
-        CAkt.kiTip = 5;                       // Helyiség
+        CAkt.kiTip = CEnum.tip.he;            // Helyiség
         txtNev.Text = "";
         txtNev.Focus();
         return;
@@ -332,7 +332,7 @@ namespace torvaDex
         CAkt.AllomanyAkt();
         KiirGridMind();
         CAkt.KivMindInit();
-        CAkt.fileNev = "noname.dralaria";
+        CAkt.fileNev = CAkt.initFileNev;
         TextMindClear();
         ControlMindSet();
         tabDralaria.SelectedIndex = 0;
@@ -349,15 +349,14 @@ namespace torvaDex
       if(obj == butDbRendben)
       {
         // Each box is applied on its own, in this order. AllomanyAkt and the grid rewrite run once
-        // at the end even if no box is checked. The CollTiltTipDel arguments 0, 1, 2 and 5 are the
-        // kiTip codes for Ok, Ta, Cs and He.
-        if(chkDbElhFel.Checked) CTan.CollTanElhDel(1);
-        if(chkDbElhFelFix.Checked) CTan.CollTanElhDel(-2);
+        // at the end even if no box is checked.
+        if(chkDbElhFel.Checked) CTan.CollTanElhDel((int)cElh.Igen);
+        if(chkDbElhFelFix.Checked) CTan.CollTanElhDel((int)cElh.Fix);
         if(chkDbForgasszam.Checked) CTan.CollTanSulyInit();
-        if(chkDbTiltOk.Checked) CTilt.CollTiltTipDel(0);
-        if(chkDbTiltTa.Checked) CTilt.CollTiltTipDel(1);
-        if(chkDbTiltCs.Checked) CTilt.CollTiltTipDel(2);
-        if(chkDbTiltHe.Checked) CTilt.CollTiltTipDel(5);
+        if(chkDbTiltOk.Checked) CTilt.CollTiltTipDel(CEnum.tip.ok);
+        if(chkDbTiltTa.Checked) CTilt.CollTiltTipDel(CEnum.tip.ta);
+        if(chkDbTiltCs.Checked) CTilt.CollTiltTipDel(CEnum.tip.cs);
+        if(chkDbTiltHe.Checked) CTilt.CollTiltTipDel(CEnum.tip.he);
         if(chkDbKerHt.Checked) COra.OraInit(0);
         if(chkDbKerHe.Checked) COra.OraInit(1);
         if(chkDbKerOra.Checked) COra.OraInit(2);
@@ -474,7 +473,7 @@ namespace torvaDex
         CNev.CollNevOraSzumSet();
         KiirNev(CEnum.tip.ht, 0);
         KiirNev(CEnum.tip.he, 0);
-        KiirTanMind(CEnum.tip.ok);  // Ok
+        KiirTanMind(0);
         KiirRSta();
 
         CAkt.menteni = true;
@@ -726,24 +725,23 @@ namespace torvaDex
       {
         // kiTip is set before the selection checks, so the type changes even when the click
         // returns early.
-        CAkt.kiTip = 0;
+        CAkt.kiTip = CEnum.tip.ok;
         if(dgvOk.CurrentCell == null) return;
         row = dgvOk.CurrentCell.RowIndex;
         if(row < 0) return;
 
         dsr = dgvOk.CurrentRow;                 // Egy sort ad vissza! Előző alatt van.
 
-        vn = dsr.Cells[0].Value.ToString();     // A cellák nevei, első sor   (String)
+        vn = dsr.Cells[0].Value.ToString();     // A név a sor első cellájában
         CAkt.kiOk = vn;
 
-        nev = CNev.NevGet(0, vn);
-        if(nev == null) return;                // Véletlenül van valahol még azzal, hogy az elnevezések között felcserélő sor maradt, ami alapból _
-                                                        // jelenik meg (nincs meg a nev2rnd, eltorzították stb.)
+        nev = CNev.NevGet(CEnum.tip.ok, vn);
+        if(nev == null) return;                // A sor olyan névre mutat, amely már nincs a névsorban
         rdoNevOk.Checked = true;
         txtNev.Text = vn;
         txtTanOk.Text = vn;
-        txtOk.Text = string.Copy(vn);
-        nev.RNevSet();                          // Ról listából kitölti az Oka listát
+        txtOk.Text = vn;
+        nev.RNevSet();                          // Kitölti a név órarendjét
         KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);
@@ -766,21 +764,20 @@ namespace torvaDex
       }
       if(obj == dgvTa)
       {
-        CAkt.kiTip = 1;                     // Nem szabad átkattintós módban átváltani!
+        CAkt.kiTip = CEnum.tip.ta;          // Nem szabad átkattintós módban átváltani!
         if(dgvTa.CurrentCell == null) return;
         row = dgvTa.CurrentCell.RowIndex;
         if(row < 0) return;
         dsr = dgvTa.CurrentRow;     // Egy sort ad vissza! Előző alatt van.
-        vn = dsr.Cells[0].Value.ToString();             // A cellák nevei, első sor   (String)
+        vn = dsr.Cells[0].Value.ToString();             // A név a sor első cellájában
         CAkt.kiTa = vn;
-        nev = CNev.NevGet((int) CEnum.tip.ta, vn);
-        if(nev == null) return;                        // Véletlenül van valahol még azzal, hogy az elnevezések között felcserélő sor maradt, ami alapból _
-                                                        // jelenik meg (nincs meg a nev2rnd, eltorzították stb.)
+        nev = CNev.NevGet(CEnum.tip.ta, vn);
+        if(nev == null) return;                        // A sor olyan névre mutat, amely már nincs a névsorban
         rdoNevTa.Checked = true;                        // Form felület rádiógomb
         txtNev.Text = vn;
         txtTanTa.Text = vn;
-        txtTa.Text = string.Copy(vn);
-        nev.RNevSet();                                  // Ról listából kitölti az Ok listát
+        txtTa.Text = vn;
+        nev.RNevSet();                                  // Kitölti a név órarendjét
         KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);
@@ -800,22 +797,21 @@ namespace torvaDex
       }
       if(obj == dgvCs)
       {
-        CAkt.kiTip = 2;
+        CAkt.kiTip = CEnum.tip.cs;
         if(dgvCs.CurrentCell == null) return;
         row = dgvCs.CurrentCell.RowIndex;
         if(row < 0) return;
         dsr = dgvCs.CurrentRow;     // Egy sort ad vissza! Előző alatt van.
-        vn = dsr.Cells[0].Value.ToString();             // A cellák nevei, első sor   (String)
+        vn = dsr.Cells[0].Value.ToString();             // A név a sor első cellájában
         CAkt.kiCs = vn;
-        nev = CNev.NevGet((int) CEnum.tip.cs, vn);
-        if(nev == null) return;                        // Véletlenül van valahol még azzal, hogy az elnevezések között felcserélő sor maradt, ami alapból _
-                                                        // jelenik meg (nincs meg a nev2rnd, eltorzították stb.)
+        nev = CNev.NevGet(CEnum.tip.cs, vn);
+        if(nev == null) return;                        // A sor olyan névre mutat, amely már nincs a névsorban
 
         rdoNevCs.Checked = true;
         txtNev.Text = vn;
         txtTanCs.Text = vn;
-        txtCs.Text = string.Copy(vn);
-        nev.RNevSet();                  // Ról listából kitölti az Ok listát
+        txtCs.Text = vn;
+        nev.RNevSet();                  // Kitölti a név órarendjét
         KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);
@@ -835,25 +831,24 @@ namespace torvaDex
       }
       if(obj == dgvHt)
       {
-        CAkt.kiTip = 4;
+        CAkt.kiTip = CEnum.tip.ht;
         if(dgvHt.CurrentCell == null) return;
         row = dgvHt.CurrentCell.RowIndex;
         if(row < 0) return;
         dsr = dgvHt.CurrentRow;     // Egy sort ad vissza! Előző alatt van.
-        vn = dsr.Cells[0].Value.ToString();             // A cellák nevei, első sor   (String)
+        vn = dsr.Cells[0].Value.ToString();             // A név a sor első cellájában
         CAkt.kiHt = vn;
-        nev = CNev.NevGet((int) CEnum.tip.ht, vn);
-        if(nev == null) return;                        // Véletlenül van valahol még azzal, hogy az elnevezések között felcserélő sor maradt, ami alapból _
-                                                        // jelenik meg (nincs meg a nev2rnd, eltorzították stb.)
+        nev = CNev.NevGet(CEnum.tip.ht, vn);
+        if(nev == null) return;                        // A sor olyan névre mutat, amely már nincs a névsorban
 
         rdoNevHt.Checked = true;
         txtNev.Text = vn;
-        txtHt.Text = string.Copy(vn);
+        txtHt.Text = vn;
         CAkt.kiOwner = vn;
         txtKapOwner.Text = vn;
         txtKapMember.Text = "";
         KiirKap(CEnum.tip.ht);
-        nev.RNevSet();                  // Ról listából kitölti az Ok listát
+        nev.RNevSet();                  // Kitölti a név órarendjét
         KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);
@@ -873,23 +868,22 @@ namespace torvaDex
       }
       if(obj == dgvHe)
       {
-        CAkt.kiTip = 5;
+        CAkt.kiTip = CEnum.tip.he;
         if(dgvHe.CurrentCell == null) return;
         row = dgvHe.CurrentCell.RowIndex;
         if(row < 0) return;
         dsr = dgvHe.CurrentRow;     // Egy sort ad vissza! Előző alatt van.
-        vn = dsr.Cells[0].Value.ToString();             // A cellák nevei, első sor   (String)
+        vn = dsr.Cells[0].Value.ToString();             // A név a sor első cellájában
         CAkt.kiHe = vn;
-        nev = CNev.NevGet((int) CEnum.tip.he, vn);
-        if(nev == null) return;                        // Véletlenül van valahol még azzal, hogy az elnevezések között felcserélő sor maradt, ami alapból _
-                                                        // jelenik meg (nincs meg a nev2rnd, eltorzították stb.)
+        nev = CNev.NevGet(CEnum.tip.he, vn);
+        if(nev == null) return;                        // A sor olyan névre mutat, amely már nincs a névsorban
 
         rdoNevHe.Checked = true;
         txtNev.Text = vn;
-        txtHe.Text = string.Copy(vn);
+        txtHe.Text = vn;
         CAkt.kiMember = vn;
         txtKapMember.Text = vn;
-        nev.RNevSet();                  // Ról listából kitölti az Ok listát
+        nev.RNevSet();                  // Kitölti a név órarendjét
         KiirRNev();
         kit = CPnt.DralariaPntGet(dgvRNev);
         txtRNev.Text = nev.Fejlec(kit);

@@ -75,7 +75,7 @@ namespace torvaDex
 				{ k1 = CAkt.prOraK; }
 				k2 = CAkt.prOraZ;
 				if ( k1 < 0 ) k1 = 0;
-				if ( k1 > 16 ) k1 = 16;
+				if ( k1 > (int)cMax.Ora ) k1 = (int)cMax.Ora;
 				// Same rule as for days, so prOraK <= prOraZ holds. Hours are held to 0..16, the
 				// same span the schedule grids use for their rows.
 				if ( k1 > k2 ) k2 = k1;
@@ -92,7 +92,7 @@ namespace torvaDex
 				catch
 				{ k2 = CAkt.prOraZ; }
 				k1 = CAkt.prOraK;
-				if ( k2 > 16 ) k2 = 16;
+				if ( k2 > (int)cMax.Ora ) k2 = (int)cMax.Ora;
 				if ( k2 < 0 ) k2 = 0;
 				if ( k2 < k1 ) k1 = k2;
 				CAkt.prOraK = k1;
@@ -332,11 +332,11 @@ namespace torvaDex
 			// kinev
 			switch ( CAkt.kiTip )
 			{
-				case 0: rdoNevOk.Checked = true; break;
-				case 1: rdoNevTa.Checked = true; break;
-				case 2: rdoNevCs.Checked = true; break;
-				case 4: rdoNevHt.Checked = true; break;
-				case 5: rdoNevHe.Checked = true; break;
+				case CEnum.tip.ok: rdoNevOk.Checked = true; break;
+				case CEnum.tip.ta: rdoNevTa.Checked = true; break;
+				case CEnum.tip.cs: rdoNevCs.Checked = true; break;
+				case CEnum.tip.ht: rdoNevHt.Checked = true; break;
+				case CEnum.tip.he: rdoNevHe.Checked = true; break;
 			}
 
 			// Adatbázis --------------------------------------------------
@@ -364,47 +364,47 @@ namespace torvaDex
 			// PrMitIr
 			switch ( CAkt.prMitIr )
 			{
-				// Cases 0 to 2 enable both groups, and only case 2 enables rdoPrTa. Cases 3 to 7
-				// disable both groups and do not touch rdoPrTa.
-				case 0: // rdoPrLap
+				// prLap, prSor and prTan enable both groups, and only prTan enables rdoPrTa. The
+				// other layouts disable both groups and do not touch rdoPrTa.
+				case CEnum.prMit.prLap:
 					rdoPrLap.Checked =  true;
 					rdoPrTa.Enabled = false;
 					grbPrDralariaTip.Enabled =  true;
 					grbPrNapOra.Enabled =  true;
 					break;
-				case 1: // rdoPrSor
+				case CEnum.prMit.prSor:
 					rdoPrSor.Checked =  true;
 					rdoPrTa.Enabled = false;
 					grbPrDralariaTip.Enabled =  true;
 					grbPrNapOra.Enabled =  true;
 					break;
-				case 2: // rdoPrTan
+				case CEnum.prMit.prTan:
 					rdoPrTan.Checked =  true;
 					rdoPrTa.Enabled = true;
 					grbPrDralariaTip.Enabled =  true;
 					grbPrNapOra.Enabled =  true;
 					break;
-				case 3: // rdoPrFel
+				case CEnum.prMit.prFel:
 					rdoPrFel.Checked =  true;
 					grbPrDralariaTip.Enabled = false;
 					grbPrNapOra.Enabled = false;
 					break;
-				case 4: // rdoPrNev
+				case CEnum.prMit.prNev:
 					rdoPrNev.Checked =  true;
 					grbPrDralariaTip.Enabled = false;
 					grbPrNapOra.Enabled = false;
 					break;
-				case 5: // rdoPrKap
+				case CEnum.prMit.prKap:
 					rdoPrKap.Checked =  true;
 					grbPrDralariaTip.Enabled = false;
 					grbPrNapOra.Enabled = false;
 					break;
-				case 6: // rdoPrTilt
+				case CEnum.prMit.prTilt:
 					rdoPrTilt.Checked =  true;
 					grbPrDralariaTip.Enabled = false;
 					grbPrNapOra.Enabled = false;
 					break;
-				case 7: // rdoPrService
+				case CEnum.prMit.prService:
 					rdoPrService.Checked = true;
 					grbPrDralariaTip.Enabled =  false;
 					grbPrNapOra.Enabled = false;
@@ -415,10 +415,10 @@ namespace torvaDex
 			// PrDralariaTip
 			switch ( CAkt.prDralariaTip )
 			{
-				case 0: rdoPrOk.Checked =  true; break;
-				case 1: rdoPrTa.Checked =  true; break;
-				case 2: rdoPrCs.Checked =  true; break;
-				case 5: rdoPrHe.Checked =  true; break;
+				case CEnum.tip.ok: rdoPrOk.Checked =  true; break;
+				case CEnum.tip.ta: rdoPrTa.Checked =  true; break;
+				case CEnum.tip.cs: rdoPrCs.Checked =  true; break;
+				case CEnum.tip.he: rdoPrHe.Checked =  true; break;
 			}
 			// PrNaptol prNapIg prOraTol prOraIg
 			txtPrNapK.Text = CAkt.prNapK.ToString();
@@ -541,7 +541,7 @@ namespace torvaDex
 		// A gombok megnyomása után minden beállítás visszatöltődik
 		// az adott form minden textboxába vagy a beállítások tabján minden helyre, gombra
 		{
-			int hNev,hDralaria,sor;
+			int wNev,wDralaria,sor;
 			panTop.Height =  CSize.prvS[0];
 			tabTan.Width =  CSize.prvS[1];
 			tabCs.Width =  CSize.prvS[2];
@@ -585,14 +585,13 @@ namespace torvaDex
 			// hidden explicitly, because columns shown earlier for more days stay visible
 			// otherwise. Example: napDb 5 shows columns 1..5 and hides 6..12.
 			dgvRNev.Columns[0].Width =  CSize.prvS[36];
-			// Despite the h in the name, this is the day-column width from prvS[38].
-			hNev = CSize.prvS[38];
+			wNev = CSize.prvS[38];
 			for (int i = 0; i < 12; i++)
 			{
 				if ( i < CAkt.napDb)
 				{
 					dgvRNev.Columns[i+1].Visible = true;
-					dgvRNev.Columns[i+1].Width =  hNev;
+					dgvRNev.Columns[i+1].Width =  wNev;
 				}
 				else
 					dgvRNev.Columns[i+1].Visible = false; // Inicializálni is kell, mert a beolvasott adat meg van hagyva
@@ -608,13 +607,13 @@ namespace torvaDex
 			}
 
 			dgvRTan.Columns[0].Width =  CSize.prvS[41];
-			hDralaria = CSize.prvS[43];
+			wDralaria = CSize.prvS[43];
 			for (int i = 0; i < 12; i++)
 			{
 				if ( i < CAkt.napDb)
 				{
 					dgvRTan.Columns[i+1].Visible = true;
-					dgvRTan.Columns[i+1].Width =  hDralaria;
+					dgvRTan.Columns[i+1].Width =  wDralaria;
 				}
 				else
 					dgvRTan.Columns[i+1].Visible = false; // Inicializálni is kell, mert a beolvasott adat meg van hagyva
@@ -628,13 +627,13 @@ namespace torvaDex
 			}
 
 			dgvRSta.Columns[0].Width =  CSize.prvS[46];
-			hDralaria = CSize.prvS[48];
+			wDralaria = CSize.prvS[48];
 			for (int i = 0; i < 12; i++)
 			{
 				if ( i < CAkt.napDb)
 				{
 					dgvRSta.Columns[i+1].Visible = true;
-					dgvRSta.Columns[i+1].Width = hDralaria;
+					dgvRSta.Columns[i+1].Width = wDralaria;
 				}
 				else
 					dgvRSta.Columns[i+1].Visible = false; // Inicializálni is kell, mert a beolvasott adat meg van hagyva
@@ -754,11 +753,11 @@ namespace torvaDex
 		// anyja a KiTanIttolMind
 		// mindenütt Ossz - ra rendez
 		{
-			KiirNev(0,pOsz); // Ok
-			KiirNev(1,pOsz); // Ta
-			KiirNev(2,pOsz); // Cs
-			KiirNev(4,pOsz); // Ht
-			KiirNev(5,pOsz); // He
+			KiirNev(CEnum.tip.ok,pOsz);
+			KiirNev(CEnum.tip.ta,pOsz);
+			KiirNev(CEnum.tip.cs,pOsz);
+			KiirNev(CEnum.tip.ht,pOsz);
+			KiirNev(CEnum.tip.he,pOsz);
 		}
 		/// <summary>
 		/// pTip selects the grid: 0 Ok, 1 Ta, 2 Cs, 4 Ht, 5 He. Any other value does nothing. pSort
@@ -777,7 +776,7 @@ namespace torvaDex
 			string[] sarray;
 			switch (pTip)
 			{
-				case 0:
+				case CEnum.tip.ok:
 					dgvOk.Rows.Clear();
 					for ( i = 0; i < CNev.collNev.Count; i++ )
 					{
@@ -798,7 +797,7 @@ namespace torvaDex
 					else if ( pSort == 2 )
 						dgvOk.Sort(dgvOk.Columns[2],ListSortDirection.Descending);
 					break;
-				case 1:
+				case CEnum.tip.ta:
 					dgvTa.Rows.Clear();
 					for ( i = 0; i < CNev.collNev.Count; i++ )
 					{
@@ -817,7 +816,7 @@ namespace torvaDex
 					else if ( pSort == 2 )
 						dgvTa.Sort(dgvTa.Columns[2],ListSortDirection.Descending);
 					break;
-				case 2:
+				case CEnum.tip.cs:
 					dgvCs.Rows.Clear();
 					for ( i = 0; i < CNev.collNev.Count; i++ )
 					{
@@ -836,7 +835,7 @@ namespace torvaDex
 					else if ( pSort == 2 )
 						dgvCs.Sort(dgvCs.Columns[2],ListSortDirection.Descending);
 					break;
-				case 4:
+				case CEnum.tip.ht:
 					dgvHt.Rows.Clear();
 					for ( i = 0; i < CNev.collNev.Count; i++ )
 					{
@@ -855,7 +854,7 @@ namespace torvaDex
 					else if ( pSort == 2 )
 						dgvHt.Sort(dgvHt.Columns[2],ListSortDirection.Descending);
 					break;
-				case 5:
+				case CEnum.tip.he:
 					dgvHe.Rows.Clear();
 					for ( int j = 0; j < CNev.collNev.Count; j++ )
 					{
@@ -908,7 +907,7 @@ namespace torvaDex
 			string s;
 			switch (pTip)
 			{
-				case 0:
+				case CEnum.tip.ok:
 					for ( i = 0; i < dgvOk.RowCount; i++ )
 					{
 						s = dgvOk.Rows[i].Cells[0].Value.ToString();
@@ -921,7 +920,7 @@ namespace torvaDex
 						}
 					}
 					break;
-				case 1:
+				case CEnum.tip.ta:
 					for ( i = 0; i < dgvTa.RowCount; i++ )
 					{
 						s = dgvTa.Rows[i].Cells[0].Value.ToString();
@@ -934,7 +933,7 @@ namespace torvaDex
 						}
 					}
 					break;
-				case 2:
+				case CEnum.tip.cs:
 					for ( i = 0; i < dgvCs.RowCount; i++ )
 					{
 						s = dgvCs.Rows[i].Cells[0].Value.ToString();
@@ -947,7 +946,7 @@ namespace torvaDex
 						}
 					}
 					break;
-				case 4:
+				case CEnum.tip.ht:
 					for ( i = 0; i < dgvHt.RowCount; i++ )
 					{
 						s = dgvHt.Rows[i].Cells[0].Value.ToString();
@@ -960,7 +959,7 @@ namespace torvaDex
 						}
 					}
 					break;
-				case 5:
+				case CEnum.tip.he:
 					for ( i = 0; i < dgvHe.RowCount; i++ )
 					{
 						s = dgvHe.Rows[i].Cells[0].Value.ToString();
@@ -1081,17 +1080,17 @@ namespace torvaDex
 		// az adott tan-ba csak érvényes elemeit raktuk be
 		{
 			// A negative start id only shows a message and keeps the current list contents.
-			int pTanIdXy = CCsat.kiTanIdStart;
-			if ( pTanIdXy < 0 )
+			int tanId = CCsat.kiTanIdStart;
+			if ( tanId < 0 )
 			{
 				MessageBox.Show(CL.Get("0070"),CL.Get("2502"));
 			} else 
 			{
 				lstCsat.Items.Clear();
 
-				CTan pTanIdXy1 = CTan.TanGet(pTanIdXy);
-				for (int j = 0; j < pTanIdXy1.elemDb; j++)
-					lstCsat.Items.Add(CStr.TanTxt(pTanIdXy,j));
+				CTan tan = CTan.TanGet(tanId);
+				for (int j = 0; j < tan.elemDb; j++)
+					lstCsat.Items.Add(CStr.TanTxt(tanId,j));
 			}
 		}
 		// DRALARIA -----------------------------------------------
@@ -1100,7 +1099,7 @@ namespace torvaDex
 		{
 			// Rows 0..16 show the hour in column 0, and day j goes to column j+1. dralariaNev must
 			// therefore cover 17 rows and napDb days.
-			for ( int i = 0; i <= 16; i++ )
+			for ( int i = 0; i <= (int)cMax.Ora; i++ )
 			{
 				dgvRNev.Rows[i].Cells[0].Value = i.ToString();
 				for ( int j = 0; j < CAkt.napDb; j++ )

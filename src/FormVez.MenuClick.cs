@@ -12,7 +12,6 @@ namespace torvaDex
         /// </summary>
         private void Menu_Click(Object obj, EventArgs e)
         {
-            ListBox l = this.lstCsat;
             if (obj == this.mnuUj)
             {
                 CFile06.FileUj();
@@ -255,8 +254,8 @@ namespace torvaDex
                 // The rotation returns two names, and rows 4 and 5 of the name lists are redrawn
                 // for them.
                 String[] s = COra.HtForgat(i, j, k);
-                KiirNevJav(4, s[0]);
-                KiirNevJav(5, s[1]);
+                KiirNevJav(CEnum.tip.ht, s[0]);
+                KiirNevJav(CEnum.tip.he, s[1]);
                 CTan t = CTan.TanGet(i);
                 CTan.RTanSet(i, j, k);
                 KiirRTan();
@@ -279,8 +278,8 @@ namespace torvaDex
                     return;
                 }
                 String[] s = COra.HeForgat(i, j, k);
-                KiirNevJav(4, s[0]);
-                KiirNevJav(5, s[1]);
+                KiirNevJav(CEnum.tip.ht, s[0]);
+                KiirNevJav(CEnum.tip.he, s[1]);
                 CTan t = CTan.TanGet(i);
                 CTan.RTanSet(i, j, k);
                 KiirRTan();
@@ -343,9 +342,9 @@ namespace torvaDex
                 String on = t.matOra[j, k].ok;
                 // After okt changes, the hour totals of the type-0 name in ok are recalculated and
                 // its row redrawn.
-                CNev n = CNev.NevGet(0, on);
+                CNev n = CNev.NevGet(CEnum.tip.ok, on);
                 n.OraSzumSet();
-                KiirNevJav(0, on);
+                KiirNevJav(CEnum.tip.ok, on);
                 CTan.RTanSet(i, j, k);
                 KiirRTan();
                 CPnt p = CPnt.DralariaPntGet(this.dgvRTan);

@@ -72,7 +72,7 @@ namespace torvaDex
 
         private System.Windows.Forms.Panel panTop;
         private System.Windows.Forms.Splitter splTop;
-        private System.Windows.Forms.Panel panBotton;
+        private System.Windows.Forms.Panel panBottom;
 
         private System.Windows.Forms.Panel panTopRight;
         private System.Windows.Forms.Panel panHtHe;
