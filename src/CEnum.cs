@@ -1,4 +1,99 @@
 namespace torvaDex {
+  struct Het { //hatteresseg param.
+    public int db1;
+    public int min1;
+    public int max1;
+    public int db2;
+    public int min2;
+    public int max2;
+  }
+
+  //enumerator-ok
+  public enum cIni {
+    Del=-1, //torlesre
+    NapDb=5 //induln. napok szama
+   ,KezdoOra=1
+   ,Suly=1
+   ,PerSuly=1
+   ,PerIng=1
+  }
+  public enum cVer {
+    Major=6
+   ,Minor=1
+   ,Revisio=5
+  }
+  public enum cOkt {
+    Nem=0
+   ,Igen=1
+  }
+  public enum cTip {
+    Ok=0
+   ,Ta=1
+   ,Cs=2
+   ,Ht=4
+   ,He=5
+  }
+  public enum cKer {
+    Nem=0
+   ,Elso=1
+   ,Utolso=2
+   ,ElsoUtolso=3
+   ,Kezdo=4
+   ,Zaro=5
+   ,Kozepen=6
+  }
+  public enum cElh {
+    Nem=0
+   ,Igen=1
+   ,Fix=-2 //a -2 jelenti, hogy fixalt
+  }
+  /// <summary>
+  /// Ora is used as an inclusive upper bound by the grid writers, which gives 17 period rows.
+  /// </summary>
+  public enum cMax {
+    NapDb=12 //kiosztáshoz max. napok szama
+   ,Ora=16   //kiosztasban a max oraszam
+   ,Szam=32000
+   ,NagySzam=64000
+   ,SzamJegy=8
+   ,Suly=600
+   ,PerFix=250
+   ,csDbMax=500
+   ,stopDb=0
+  }
+  public enum cLan {
+    Hu=0 //indulasnál beallitott nyelv: 0-hu 5000-ro
+   ,Ro=5000
+  }
+  public enum cDralaria {
+    Szabad=-1
+   ,HeNo=-3
+   ,Tilt=-4
+   ,PerIn=-5
+   ,PerOut=-6
+  }
+  public enum cRun {
+    Fut=0
+   ,Nyomkovet=1
+   ,NemFut=2
+  }
+  public enum napenumNevFajta {
+    Orak=0 //ok
+   ,Tanarok=1 //ta
+   ,Csoportok=2 //cs
+   ,Helyisegek=4 //ht
+   ,Epuletek=5 //he
+  }
+  public enum napenumElhFajta {
+    mind=-2 //a fixaltakat is
+  }
+  public enum napenumRandKivTip {
+    oraDbOraSuly=0
+   ,oraSulyOraDb=1
+   ,ElemSulyOraSuly=2
+   ,OktHetSuly=3
+  }
+
   /// <summary>
   /// Int constants for the places that take a name type or a print layout where an int is
   /// expected: tip follows cTip, prMit the prMitIr numbers of CPr.ExcelLetrehoz and ControlMindSet.
