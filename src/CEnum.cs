@@ -77,17 +77,7 @@ namespace torvaDex {
    ,Nyomkovet=1
    ,NemFut=2
   }
-  public enum napenumNevFajta {
-    Orak=0 //ok
-   ,Tanarok=1 //ta
-   ,Csoportok=2 //cs
-   ,Helyisegek=4 //ht
-   ,Epuletek=5 //he
-  }
-  public enum napenumElhFajta {
-    mind=-2 //a fixaltakat is
-  }
-  public enum napenumRandKivTip {
+  public enum cTanKivTip {
     oraDbOraSuly=0
    ,oraSulyOraDb=1
    ,ElemSulyOraSuly=2

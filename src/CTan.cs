@@ -138,7 +138,7 @@ namespace torvaDex
         elemDb = iMaxElemNr;
         oraDb  = iMaxOraNr;
 
-        // okDb counts distinct subject codes among the elements at period 0. It is added to dralariaSta
+        // okDb counts distinct teacher codes among the elements at period 0. It is added to dralariaSta
         // for each occupied cell.
         if (elemDb == 1)
         {
@@ -230,13 +230,13 @@ namespace torvaDex
             int iElh = oTan.matOra[0,j].elh;
             if
             (
-            iElh == 1
+            iElh == (int)cElh.Igen
             ||
-            iElh == -2
+            iElh == (int)cElh.Fix
             )
             oTan.ElhElh(j,oTan.matOra[0,j].pnt);
 
-            if (iElh == -2) oTan.ElhFix(j);
+            if (iElh == (int)cElh.Fix) oTan.ElhFix(j);
 
             }
         }
@@ -275,9 +275,9 @@ namespace torvaDex
             for (int j=0;j<oTan.elemDb;j++)
             {
             string s = oTan.matOra[j,0].cs;
-            // NevGet must find the class; a missing class makes o null here and the next line
+            // NevGet must find the group; a missing group makes o null here and the next line
             // fails.
-            CNev o = CNev.NevGet(2,s);
+            CNev o = CNev.NevGet(CEnum.tip.cs, s);
             iMinAtlag = Math.Min(iMinAtlag, o.atlag);
             }
             
@@ -370,7 +370,7 @@ namespace torvaDex
             for (int i = 0; i < CNev.collNev.Count; i++)
             {
                 CNev o = (CNev)CNev.collNev[i];
-                if (o.tip == 2)
+                if (o.tip == CEnum.tip.cs)
                 {
                     int sz = o.perSuly;
                     o.perSuly = 1 + sz / hanyados;
@@ -397,11 +397,11 @@ namespace torvaDex
                     CNev oNev;
 
                     string s = oTan.matOra[e, 0].ok;
-                    // An empty subject adds nothing. A non-empty one must exist as a type 0 name,
+                    // An empty teacher adds nothing. A non-empty one must exist as a type 0 name,
                     // or NevGet returns null and this fails.
                     if (s != "")
                     {
-                        oNev = CNev.NevGet(0, s);
+                        oNev = CNev.NevGet(CEnum.tip.ok, s);
                         sum = sum + oNev.osszOra;
                     }
                     
@@ -420,7 +420,7 @@ namespace torvaDex
                         }
                         if (!he.Equals(""))
                         {
-                            oNev = CNev.NevGet(5, he);
+                            oNev = CNev.NevGet(CEnum.tip.he, he);
                             sum = sum + oNev.osszOra;
                         }
                     } // for oN
@@ -443,12 +443,12 @@ namespace torvaDex
             // name.
             int  oraDb =  matOra[0, pOraNr].ora;
 
-            int   nap = pPnt.y;
-            int oFoly = nap + oraDb;
+            int   sor = pPnt.y;
+            int oFoly = sor + oraDb;
 
-            int   ter = pPnt.x;
+            int   nap = pPnt.x;
 
-            CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHt = null;
+            CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHe = null;
 
 
              for (int i=0; i<elemDb;i++)
@@ -465,32 +465,32 @@ namespace torvaDex
                     // oNev* keep the value from an earlier element when the current field is
                     // empty; every use below is guarded by the same emptiness test.
                     if (!sOk.Equals(""))
-                        oNevOk = CNev.NevGet(0, sOk);
+                        oNevOk = CNev.NevGet(CEnum.tip.ok, sOk);
 
                     if (!sTa.Equals(""))
-                        oNevTa = CNev.NevGet(1, sTa);
+                        oNevTa = CNev.NevGet(CEnum.tip.ta, sTa);
 
                     if (!sCs.Equals(""))
-                        oNevCs = CNev.NevGet(2, sCs);
+                        oNevCs = CNev.NevGet(CEnum.tip.cs, sCs);
 
                     if (!sHe.Equals(""))
-                        oNevHt = CNev.NevGet(5, sHe);
+                        oNevHe = CNev.NevGet(CEnum.tip.he, sHe);
 
-                 for (int y=nap;y<oFoly;y++)
+                 for (int y=sor;y<oFoly;y++)
                  {
-                     // With okt other than 1, the subject is not checked here, and ElhElh does not
+                     // With okt other than 1, the teacher is not checked here, and ElhElh does not
                      // occupy it either.
                      if ( !sOk.Equals("") && oOkt == 1)
                         {
                         if (pKezi)
                             {
-                            if (oNevOk.dralariaTilt[y,ter] >= 0)
+                            if (oNevOk.dralariaTilt[y,nap] >= 0)
                                     {
                                         MessageBox.Show(CL.Get("3302"), CL.Get("0034"));
                                         return false;
                                     }
                             }
-                        int iTan = oNevOk.dralariaTanId[y,ter];
+                        int iTan = oNevOk.dralariaTanId[y,nap];
                         if (iTan >= 0)
                                 {
                                 if (pKezi)
@@ -509,7 +509,7 @@ namespace torvaDex
                                     == DialogResult.No)
                                                 return false;
                                 }
-                                int     iOra = oNevOk.dralariaOraNr[y,ter];
+                                int     iOra = oNevOk.dralariaOraNr[y,nap];
                                 CTan oTanT = TanGet(iTan);
                                 // The other lesson is removed before this one is placed. A No
                                 // answer returns with any earlier removals in this loop already
@@ -517,11 +517,11 @@ namespace torvaDex
                                 oTanT.ElhDel(iOra);
                                 }
                         }
-                    // A teacher is checked only for being barred; teacher cells count use in
+                    // A subject is checked only for being barred; subject cells count use in
                     // dralariaSuly and never name a lesson to remove.
                     if (pKezi && !sTa.Equals(""))
                     {
-                            if (oNevTa.dralariaTilt[y,ter] >= 0)
+                            if (oNevTa.dralariaTilt[y,nap] >= 0)
                                     {
                                         MessageBox.Show(CL.Get("3302"), CL.Get("0034"));
                                         return false;
@@ -531,13 +531,13 @@ namespace torvaDex
                         {
                         if (pKezi)
                         {
-                            if (oNevCs.dralariaTilt[y,ter] >= 0)
+                            if (oNevCs.dralariaTilt[y,nap] >= 0)
                                     {
                                         MessageBox.Show(CL.Get("3302"), CL.Get("0034"));
                                         return false;
                                     }
                         }
-                        int iTan = oNevCs.dralariaTanId[y,ter];
+                        int iTan = oNevCs.dralariaTanId[y,nap];
                         if (iTan >= 0)
                                 {
                                 if (pKezi)
@@ -556,7 +556,7 @@ namespace torvaDex
                                     == DialogResult.No)
                                                 return false;
                                 }
-                                int     iOra = oNevCs.dralariaOraNr[y,ter];
+                                int     iOra = oNevCs.dralariaOraNr[y,nap];
                                 CTan oTanT = TanGet(iTan);
                                 oTanT.ElhDel(iOra);
                                 }
@@ -565,13 +565,13 @@ namespace torvaDex
                     {
                         if (pKezi)
                         {
-                        if (oNevHt.dralariaTilt[y,ter] >= 0)
+                        if (oNevHe.dralariaTilt[y,nap] >= 0)
                                     {
                                         MessageBox.Show(CL.Get("3302"), CL.Get("0034"));
                                         return false;
                                     }
                         }
-                        int iTan = oNevHt.dralariaTanId[y,ter];
+                        int iTan = oNevHe.dralariaTanId[y,nap];
                         if (iTan >= 0)
                                 {
                                 if (pKezi)
@@ -589,7 +589,7 @@ namespace torvaDex
                                     == DialogResult.No)
                                                 return false;
                                     }
-                                int     iOra = oNevHt.dralariaOraNr[y,ter];
+                                int     iOra = oNevHe.dralariaOraNr[y,nap];
                                 CTan oTanT = TanGet(iTan);
                                 oTanT.ElhDel(iOra);
                                 }
@@ -611,12 +611,12 @@ namespace torvaDex
         {
             int  oraDb =  matOra[0, pOraNr].ora;
 
-            int    nap = pPnt.y;
-            int  oFoly = nap + oraDb;
+            int    sor = pPnt.y;
+            int  oFoly = sor + oraDb;
 
-            int    ter = pPnt.x;
+            int    nap = pPnt.x;
 
-            CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHe= null, oNevHt = null;
+            CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHt= null, oNevHe = null;
 
 
                  for     (int i  = 0;     i < elemDb; i++)
@@ -624,74 +624,74 @@ namespace torvaDex
                  COra o = matOra[i,pOraNr];
 
                  o.elh = 1;
-                 o.pnt.y = nap;
-                 o.pnt.x = ter;
+                 o.pnt.y = sor;
+                 o.pnt.x = nap;
 
 
                     string sOk = o.ok;
                     string sTa = o.ta;
                     string sCs = o.cs;
-                    string sHe = o.ht;
-                    string sHe2 = o.he;
+                    string sHt = o.ht;
+                    string sHe = o.he;
 
                     int oOkt = o.okt;
 
                     if (!sOk.Equals(""))
-                        oNevOk = CNev.NevGet(0, sOk);
+                        oNevOk = CNev.NevGet(CEnum.tip.ok, sOk);
 
                     if (!sTa.Equals(""))
-                        oNevTa = CNev.NevGet(1, sTa);
+                        oNevTa = CNev.NevGet(CEnum.tip.ta, sTa);
 
                     if (!sCs.Equals(""))
-                        oNevCs = CNev.NevGet(2, sCs);
+                        oNevCs = CNev.NevGet(CEnum.tip.cs, sCs);
+
+                    if (!sHt.Equals(""))
+                        oNevHt = CNev.NevGet(CEnum.tip.ht, sHt);
 
                     if (!sHe.Equals(""))
-                        oNevHe = CNev.NevGet(4, sHe);
+                        oNevHe = CNev.NevGet(CEnum.tip.he, sHe);
 
-                    if (!sHe2.Equals(""))
-                        oNevHt = CNev.NevGet(5, sHe2);
-
-                 for (int y=nap;y<oFoly;y++)
+                 for (int y=sor;y<oFoly;y++)
                  {
 
             // The total is added once per cell, from element 0, because okDb already covers every
             // element.
-            if (i == 0)  CAkt.dralariaSta[y, ter] = CAkt.dralariaSta[y, ter] + okDb;
+            if (i == 0)  CAkt.dralariaSta[y, nap] = CAkt.dralariaSta[y, nap] + okDb;
                  if (!sOk.Equals(""))
                     {
                     if (oOkt == 1)
                         {
-                    oNevOk.dralariaTanId[y,ter] = tanId;
-                    oNevOk.dralariaElemNr[y,ter] = i;
-                    oNevOk.dralariaOraNr[y,ter] = pOraNr;
-                    oNevOk.dralariaSuly[y,ter] = suly;
+                    oNevOk.dralariaTanId[y,nap] = tanId;
+                    oNevOk.dralariaElemNr[y,nap] = i;
+                    oNevOk.dralariaOraNr[y,nap] = pOraNr;
+                    oNevOk.dralariaSuly[y,nap] = suly;
                         }
                     }
-                 // Teacher and ht cells are counters and not owners, so removal must decrement
+                 // Subject and ht cells are counters and not owners, so removal must decrement
                  // them exactly once for each placement.
                  if (!sTa.Equals(""))
-                    oNevTa.dralariaSuly[y,ter] = oNevTa.dralariaSuly[y,ter]+1;
+                    oNevTa.dralariaSuly[y,nap] = oNevTa.dralariaSuly[y,nap]+1;
                  if (!sCs.Equals(""))
                     {
-                    oNevCs.dralariaTanId[y,ter] = tanId;
-                    oNevCs.dralariaElemNr[y,ter] = i;
-                    oNevCs.dralariaOraNr[y,ter] = pOraNr;
-                    oNevCs.dralariaSuly[y,ter] = suly;
+                    oNevCs.dralariaTanId[y,nap] = tanId;
+                    oNevCs.dralariaElemNr[y,nap] = i;
+                    oNevCs.dralariaOraNr[y,nap] = pOraNr;
+                    oNevCs.dralariaSuly[y,nap] = suly;
                     }
+                 if (!sHt.Equals(""))
+                    oNevHt.dralariaSuly[y,nap] = oNevHt.dralariaSuly[y,nap]+1;
                  if (!sHe.Equals(""))
-                    oNevHe.dralariaSuly[y,ter] = oNevHe.dralariaSuly[y,ter]+1;
-                 if (!sHe2.Equals(""))
                     {
-                    oNevHt.dralariaTanId[y,ter] = tanId;
-                    oNevHt.dralariaElemNr[y,ter] = i;
-                    oNevHt.dralariaOraNr[y,ter] = pOraNr;
-                    oNevHt.dralariaSuly[y,ter] = suly;
+                    oNevHe.dralariaTanId[y,nap] = tanId;
+                    oNevHe.dralariaElemNr[y,nap] = i;
+                    oNevHe.dralariaOraNr[y,nap] = pOraNr;
+                    oNevHe.dralariaSuly[y,nap] = suly;
                     }
                 }
              }
 
         // A placement that starts at row 0 is always fixed.
-        if (nap == 0) ElhFix(pOraNr);
+        if (sor == 0) ElhFix(pOraNr);
 
         }
 
@@ -702,12 +702,12 @@ namespace torvaDex
         {
             int  oraDb =  matOra[0, pOraNr].ora;
 
-        int   nap = matOra[0, pOraNr].pnt.y;
-        int oFoly = nap + oraDb;
+        int   sor = matOra[0, pOraNr].pnt.y;
+        int oFoly = sor + oraDb;
 
-        int   ter = matOra[0, pOraNr].pnt.x;
+        int   nap = matOra[0, pOraNr].pnt.x;
 
-            CNev oNevOk = null, oNevCs = null, oNevHt = null;
+            CNev oNevOk = null, oNevCs = null, oNevHe = null;
 
 
              for (int i=0; i<elemDb;i++)
@@ -723,23 +723,23 @@ namespace torvaDex
                 int oOkt = o.okt;
 
                  if (!sOk.Equals(""))
-                    oNevOk = CNev.NevGet(0, sOk);
+                    oNevOk = CNev.NevGet(CEnum.tip.ok, sOk);
 
                  if (!sCs.Equals(""))
-                    oNevCs = CNev.NevGet(2, sCs);
+                    oNevCs = CNev.NevGet(CEnum.tip.cs, sCs);
 
                  if (!sHe.Equals(""))
-                    oNevHt = CNev.NevGet(5, sHe);
+                    oNevHe = CNev.NevGet(CEnum.tip.he, sHe);
 
-             for (int y=nap;y<oFoly;y++)
+             for (int y=sor;y<oFoly;y++)
              {
                  if  (!sOk.Equals(""))
                         if  (oOkt == 1)
                         {
-                 oNevOk.dralariaFix[y,ter] = true;
+                 oNevOk.dralariaFix[y,nap] = true;
                         }
-                 if  (!sCs.Equals("")) oNevCs.dralariaFix[y,ter] = true;
-                 if  (!sHe.Equals("")) oNevHt.dralariaFix[y,ter] = true;
+                 if  (!sCs.Equals("")) oNevCs.dralariaFix[y,nap] = true;
+                 if  (!sHe.Equals("")) oNevHe.dralariaFix[y,nap] = true;
 
              }
              } // for i
@@ -751,14 +751,14 @@ namespace torvaDex
         {
         if (matOra[0, pOraNr].elh == 0) return;
 
-        CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHe= null, oNevHt = null;
+        CNev oNevOk = null, oNevTa = null, oNevCs = null, oNevHt= null, oNevHe = null;
 
         int  oraDb =  matOra[0, pOraNr].ora;
 
-        int   nap = matOra[0, pOraNr].pnt.y;
-        int oFoly = nap + oraDb;
+        int   sor = matOra[0, pOraNr].pnt.y;
+        int oFoly = sor + oraDb;
 
-        int   ter = matOra[0, pOraNr].pnt.x;
+        int   nap = matOra[0, pOraNr].pnt.x;
 
         for (int i=0; i<elemDb;i++)
             {
@@ -771,66 +771,66 @@ namespace torvaDex
              string sOk = o.ok;
              string sTa = o.ta;
              string sCs = o.cs;
-             string sHe = o.ht;
-             string sHe2 = o.he;
+             string sHt = o.ht;
+             string sHe = o.he;
 
              int oOkt = o.okt;
 
              if (!sOk.Equals(""))
-                oNevOk = CNev.NevGet(0, sOk);
+                oNevOk = CNev.NevGet(CEnum.tip.ok, sOk);
 
              if (!sTa.Equals(""))
-                oNevTa = CNev.NevGet(1, sTa);
+                oNevTa = CNev.NevGet(CEnum.tip.ta, sTa);
 
              if (!sCs.Equals(""))
-                oNevCs = CNev.NevGet(2, sCs);
+                oNevCs = CNev.NevGet(CEnum.tip.cs, sCs);
+
+             if (!sHt.Equals(""))
+                oNevHt = CNev.NevGet(CEnum.tip.ht, sHt);
 
              if (!sHe.Equals(""))
-                oNevHe = CNev.NevGet(4, sHe);
+                oNevHe = CNev.NevGet(CEnum.tip.he, sHe);
 
-             if (!sHe2.Equals(""))
-                oNevHt = CNev.NevGet(5, sHe2);
-
-         for (int y=nap;y<oFoly;y++)
+         for (int y=sor;y<oFoly;y++)
          {
             // This subtracts okDb once per cell, matching the addition in ElhElh. Because okDb is
             // recomputed in MatOraSet, the records must not change while the lesson is placed.
-            if (i == 0)  CAkt.dralariaSta[y, ter] = CAkt.dralariaSta[y, ter] - okDb;
+            if (i == 0)  CAkt.dralariaSta[y, nap] = CAkt.dralariaSta[y, nap] - okDb;
 
              if (!sOk.Equals(""))
                     {
                     if (oOkt == 1)
                         {
-                        oNevOk.dralariaTanId[y,ter] = -1;
-                        oNevOk.dralariaElemNr[y,ter] = -1;
-                        oNevOk.dralariaOraNr[y,ter] = -1;
-                        oNevOk.dralariaSuly[y,ter] = 0;
-                        oNevOk.dralariaFix[y,ter] = false;
+                        oNevOk.dralariaTanId[y,nap] = -1;
+                        oNevOk.dralariaElemNr[y,nap] = -1;
+                        oNevOk.dralariaOraNr[y,nap] = -1;
+                        oNevOk.dralariaSuly[y,nap] = 0;
+                        oNevOk.dralariaFix[y,nap] = false;
                         }
                     }
              if (!sTa.Equals(""))
-                 oNevTa.dralariaSuly[y,ter] = oNevTa.dralariaSuly[y,ter]-1;
+                 oNevTa.dralariaSuly[y,nap] = oNevTa.dralariaSuly[y,nap]-1;
              if (!sCs.Equals(""))
                      {
-                     oNevCs.dralariaTanId[y,ter] = -1;
-                     oNevCs.dralariaElemNr[y,ter] = -1;
-                     oNevCs.dralariaOraNr[y,ter] = -1;
-                     oNevCs.dralariaSuly[y,ter] = 0;
-                     oNevCs.dralariaFix[y,ter] = false;
+                     oNevCs.dralariaTanId[y,nap] = -1;
+                     oNevCs.dralariaElemNr[y,nap] = -1;
+                     oNevCs.dralariaOraNr[y,nap] = -1;
+                     oNevCs.dralariaSuly[y,nap] = 0;
+                     oNevCs.dralariaFix[y,nap] = false;
                      }
+             if (!sHt.Equals(""))
+                 oNevHt.dralariaSuly[y,nap] = oNevHt.dralariaSuly[y,nap]-1;
              if (!sHe.Equals(""))
-                 oNevHe.dralariaSuly[y,ter] = oNevHe.dralariaSuly[y,ter]-1;
-             if (!sHe2.Equals(""))
                      {
-                     oNevHt.dralariaTanId[y,ter] = -1;
-                     oNevHt.dralariaElemNr[y,ter] = -1;
-                     oNevHt.dralariaOraNr[y,ter] = -1;
-                     oNevHt.dralariaSuly[y,ter] = 0;
-                     oNevHt.dralariaFix[y,ter] = false;
+                     oNevHe.dralariaTanId[y,nap] = -1;
+                     oNevHe.dralariaElemNr[y,nap] = -1;
+                     oNevHe.dralariaOraNr[y,nap] = -1;
+                     oNevHe.dralariaSuly[y,nap] = 0;
+                     oNevHe.dralariaFix[y,nap] = false;
                      }
          }
          // A room that a placement chose for the hour's room type (ht) is cleared after removal.
-         if (!sHe.Equals("")) matOra[i,pOraNr].he = "";
+         if (!sHt.Equals("")) matOra[i,pOraNr].he = "";
 
              } // for i
         } // ElhDel
@@ -843,10 +843,10 @@ namespace torvaDex
         for (int i=0;i<oraDb;i++)
         {
         int iElh = matOra[0,i].elh;
-        if (iElh == 1) ElhDel(i);
-        if (iElh == -2)
+        if (iElh == (int)cElh.Igen) ElhDel(i);
+        if (iElh == (int)cElh.Fix)
                 {
-                if (pTip == -2) ElhDel(i);
+                if (pTip == (int)cElh.Fix) ElhDel(i);
                 }
 
         }
@@ -864,14 +864,14 @@ namespace torvaDex
         string s="", s2="";
 
         CTan oTan = TanGet(pTanId);
-        // Row and cell texts come from the class of this element.
+        // Row and cell texts come from the group of this element.
         COra oOra = oTan.matOra[pElemNr,pOraNr];
 
         s = CStr.TanTxt(pTanId, pElemNr);
 
-        CNev oNResz = CNev.NevGet(2, oOra.cs);
-        int iMinAtlag = oNResz.atlag;
-        int iMaradek  = oNResz.marad;
+        CNev oNevCs = CNev.NevGet(CEnum.tip.cs, oOra.cs);
+        int iMinAtlag = oNevCs.atlag;
+        int iMaradek  = oNevCs.marad;
 
         // When marad is positive, the shown average is lowered by one.
         if (iMaradek > 0) iMinAtlag--;
@@ -880,19 +880,19 @@ namespace torvaDex
 
             + CL.Get("1806")
             + ":"
-            + oNResz.osszOra
+            + oNevCs.osszOra
             + " "
             + CL.Get("1824")
             + ":"
-            + oNResz.tilt
+            + oNevCs.tilt
             + " "
             + CL.Get("1122")
             + ":"
-            + oNResz.elobb
+            + oNevCs.elobb
             + " "
             + CL.Get("1123")
             + ":"
-            + oNResz.kivul
+            + oNevCs.kivul
             + " "
             + CL.Get("1116")
             + ":"
@@ -907,7 +907,7 @@ namespace torvaDex
         s = s + s2 + " ]";
 
         // The header is padded to 110 characters so the position text starts in a fixed column.
-        s = s.PadRight(110,System.Convert.ToChar(" "))
+        s = s.PadRight(110,' ')
         + CL.Get("1826")
         + ":"
         + CStr.ElhTxt(pPnt);
@@ -926,7 +926,7 @@ namespace torvaDex
 
         string s = oOra.cs;
 
-        CNev oNev = CNev.NevGet(2,s);
+        CNev oNev = CNev.NevGet(CEnum.tip.cs, s);
         oNev.DralariaCellaSet();
 
         CGep o = new CGep(pTanId);
@@ -937,7 +937,7 @@ namespace torvaDex
 
         // Rows 0..16 inclusive, 17 in all, across every day column. dralariaTan must be at least 17 by
         // napDb.
-        for    (int y=0;y <=  16     ;y++)
+        for    (int y=0;y <=  (int)cMax.Ora;y++)
             for (int x=0;x < CAkt.napDb;x++)
         {
 
@@ -974,11 +974,11 @@ namespace torvaDex
                     int  oOraDb = oOraT.ora;
                     CPnt oPnt = oOraT.pnt;
                     int  oFelsoSor = oPnt.y,
-                         oBalsoSor = oPnt.x;
+                         oNap = oPnt.x;
                     int  oAlsoSor = oFelsoSor+oOraDb;
                     // A cell covered by one of this lesson's periods gets its 1-based period
                     // number. A period with pnt -1 never matches, because y is never negative.
-                    if (y >= oFelsoSor && y < oAlsoSor && oBalsoSor == x)
+                    if (y >= oFelsoSor && y < oAlsoSor && oNap == x)
                     {
                         s5 = " " +(i+1) + "." + CL.Get("1801");
                         break;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
 namespace torvaDex {//%Tan
 	public class CTanKezi  {
@@ -21,36 +20,34 @@ namespace torvaDex {//%Tan
             // Only digit characters become hours and other characters are skipped, so with "2x1" k
             // runs 0 and 1 and two hours are created.
             char[] sa = pOraSzam.ToCharArray();
-            int leng = pOraSzam.Length;
 			int tanId = COra.TanIdUj();
 			int k = 0;
 			int elemNr = 0;
 			foreach (char c in sa) {
 				if (char.IsDigit(c)) {
 					int ora = Convert.ToInt32(c.ToString());
-					int oraId = COra.OraUj(tanId, elemNr, k, pOk, pTa, pCs, ora);
+					COra.OraUj(tanId, elemNr, k, pOk, pTa, pCs, ora);
 					k++;
 				}
 			}
 			CTan.TanUj(tanId);
 
 			//Hozzáadás okosítás
-			CNev pNev;
-			// The per-name hour totals are refreshed for subject, teacher and group so that each
+			CNev nev;
+			// The per-name hour totals are refreshed for teacher, subject and group so that each
 			// count includes the new lesson.
-			pNev = CNev.NevGet((int)napenumNevFajta.Orak, pOk);
-			pNev.OraiSet();
-            pNev.OraSzumSet();
+			nev = CNev.NevGet(CEnum.tip.ok, pOk);
+			nev.OraiSet();
+            nev.OraSzumSet();
 
-            pNev = CNev.NevGet((int)napenumNevFajta.Tanarok, pTa);
-            pNev.OraiSet();
-            pNev.OraSzumSet();
+            nev = CNev.NevGet(CEnum.tip.ta, pTa);
+            nev.OraiSet();
+            nev.OraSzumSet();
 
-            pNev = CNev.NevGet((int)napenumNevFajta.Csoportok, pCs);
-            pNev.OraiSet();
-            pNev.OraSzumSet();
+            nev = CNev.NevGet(CEnum.tip.cs, pCs);
+            nev.OraiSet();
+            nev.OraSzumSet();
 
-            string s = CStr.TanTxt(tanId, 0) + "  [" + CL.Get("2617") + ": " + CL.Get("1702") + "]";
 			return tanId;
 		}
 
@@ -63,7 +60,6 @@ namespace torvaDex {//%Tan
 			string tanTxtOld = CStr.TanTxt(pTanId, pElemNr);
 
 			CTan tan = CTan.TanGet(pTanId);
-			COra o = tan.matOra[pElemNr, 0];
             int elemDb = tan.elemDb;
             int oraDb = tan.oraDb;
 			int[] sa1 = new int[oraDb];
@@ -82,7 +78,7 @@ namespace torvaDex {//%Tan
                 CL.Get("0034"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return javUzen;
 
 			//backup int-be 1
-			tan.ElhDelTan((int)napenumElhFajta.mind);
+			tan.ElhDelTan((int)cElh.Fix);
 
 			//bevitel int-be
 			char[] scs2 = pOraSzam.Where(char.IsDigit).ToArray();
@@ -130,8 +126,8 @@ namespace torvaDex {//%Tan
                 //régi törlése
                 for (elemNr = 0; elemNr < elemDb; elemNr++) {
                     for (k = 0; k < oraDb; k++) {
-                        int pOraId = tan.matOra[elemNr, k].oraId;
-                        COra.OraDel(pOraId);
+                        int oraId = tan.matOra[elemNr, k].oraId;
+                        COra.OraDel(oraId);
                     }
                 }
                 // The lesson is deleted and then rebuilt under the same id, so outside references
@@ -142,7 +138,7 @@ namespace torvaDex {//%Tan
                 for (elemNr = 0; elemNr < elemDb; elemNr++) {
                     // Every element gets the same new hour pattern with leng2 hours.
                     for (k = 0; k < leng2; k++) {
-                        int pOraId = COra.OraUj(pTanId, elemNr, k,
+                        COra.OraUj(pTanId, elemNr, k,
                             sa[elemNr, 0], 
                             sa[elemNr, 1], 
                             sa[elemNr, 2], sa2[k]);
@@ -175,7 +171,7 @@ namespace torvaDex {//%Tan
 			CTan tan = CTan.TanGet(pTanId);
 			if (tan == null) return;
 			// Placements of the whole lesson are cleared, not just those of the removed element.
-			tan.ElhDelTan((int)napenumElhFajta.mind);
+			tan.ElhDelTan((int)cElh.Fix);
 			// Hours of the removed element are deleted, and later elements move down by one. For
 			// example, removing element 1 of 3 turns element 2 into element 1.
 			for (int i = pElemNr; i < tan.elemDb; i++) {
@@ -197,19 +193,19 @@ namespace torvaDex {//%Tan
 			for (int i = 0; i < COra.collOra.Count; i++) {
 				COra obj = (COra)COra.collOra[i];
 				switch (pTip) {
-					case (int)napenumNevFajta.Orak:
+					case CEnum.tip.ok:
 						if (obj.ok.Equals(pNev)) obj.ok = string.Copy(pNevU);
 						break;
-					case (int)napenumNevFajta.Tanarok:
+					case CEnum.tip.ta:
 						if (obj.ta.Equals(pNev)) obj.ta = string.Copy(pNevU);
 						break;
-					case (int)napenumNevFajta.Csoportok:
+					case CEnum.tip.cs:
 						if (obj.cs.Equals(pNev)) obj.cs = string.Copy(pNevU);
 						break;
-					case (int)napenumNevFajta.Helyisegek:
+					case CEnum.tip.ht:
 						if (obj.ht.Equals(pNev)) obj.ht = string.Copy(pNevU);
 						break;
-					case (int)napenumNevFajta.Epuletek:
+					case CEnum.tip.he:
 						if (obj.he.Equals(pNev)) obj.he = string.Copy(pNevU);
 						break;
 				}
@@ -219,33 +215,33 @@ namespace torvaDex {//%Tan
 			for (int i = 0; i < CTan.collTan.Count; i++) {
 				CTan tan = (CTan)CTan.collTan[i];
 				int tanId = tan.tanId;
-                // Subject, teacher or group removal deletes the whole element. Room or building
+                // Teacher, subject or group removal deletes the whole element. Room type or room
                 // removal only blanks the field on each hour and keeps the lesson.
                 for (int j = 0; j < tan.elemDb; j++) {
 					COra o = tan.matOra[j, 0];
 					switch (pTip) {
-						case (int)napenumNevFajta.Orak:
+						case CEnum.tip.ok:
 							if (o.ok.Equals(pNev)) {
 								ElemDel(tanId, j);
 							}
 							break;
-						case (int)napenumNevFajta.Tanarok:
+						case CEnum.tip.ta:
 							if (o.ta.Equals(pNev)) {
 								ElemDel(tanId, j);
 							}
 							break;
-						case (int)napenumNevFajta.Csoportok:
+						case CEnum.tip.cs:
 							if (o.cs.Equals(pNev)) {
 								ElemDel(tanId, j);
 							}
 							break;
-						case (int)napenumNevFajta.Helyisegek:
+						case CEnum.tip.ht:
 							for (int k = 0; k < tan.oraDb; k++) {
 								COra o2 = tan.matOra[j, k];
 								if (o2.ht.Equals(pNev)) o2.ht = "";
 							}
 							break;
-						case (int)napenumNevFajta.Epuletek:
+						case CEnum.tip.he:
 							for (int k = 0; k < tan.oraDb; k++) {
 								COra o2 = tan.matOra[j, k];
 								if (o2.he.Equals(pNev)) o2.he = "";
@@ -262,63 +258,61 @@ namespace torvaDex {//%Tan
         /// </summary>
         public static string KeresTanRNev(CPnt pPnt) {
             CAkt.JelMindInit();
-            string pUzen = "";
-			int irany = pPnt.y;
-			int jsors = pPnt.x;
+            string uzen = "";
+			int sor = pPnt.y;
+			int nap = pPnt.x;
             CNevTip nt = new CNevTip();
             int nevTip = nt.tip;
             string nev = nt.nev;
             bool nevTipHatar =
-                nevTip == (int)napenumNevFajta.Orak ||
-                nevTip == (int)napenumNevFajta.Csoportok ||
-                nevTip == (int)napenumNevFajta.Epuletek;
-            // Only subject, group and building names are looked up here. Any other selected name
+                nevTip == CEnum.tip.ok ||
+                nevTip == CEnum.tip.cs ||
+                nevTip == CEnum.tip.he;
+            // Only teacher, group and room names are looked up here. Any other selected name
             // type gives an empty result.
             if (!nevTipHatar) return "";
             if (nev.Equals("")) return "";
 			CNev obj = CNev.NevGet(nevTip, nev);
-			int tanId = obj.dralariaTanId[irany, jsors];
-			int elemNr = obj.dralariaElemNr[irany, jsors];
-			pUzen = CStr.ElhTxt(pPnt);
-			if (tanId < 0) return pUzen + ": " + CL.Get("1830");
-			pUzen += ": " + CL.Get("1714") + ": ";
+			int tanId = obj.dralariaTanId[sor, nap];
+			int elemNr = obj.dralariaElemNr[sor, nap];
+			uzen = CStr.ElhTxt(pPnt);
+			if (tanId < 0) return uzen + ": " + CL.Get("1830");
+			uzen += ": " + CL.Get("1714") + ": ";
 			CTan tan = CTan.TanGet(tanId);
 			COra o = tan.matOra[elemNr, 0];
 			switch (nevTip) {
-				// The case labels are compared with the raw type value, so they must stay in line
-				// with the enum values used in nevTipHatar.
-				case 0: if (o.ok.Equals(nev)) { o.jel = true; pUzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); } break;
-				case 2: if (o.cs.Equals(nev)) { o.jel = true; pUzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); } break;
-				case 5: for (int i = 0; i < tan.oraDb; i++) {
+				case CEnum.tip.ok: if (o.ok.Equals(nev)) { o.jel = true; uzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); } break;
+				case CEnum.tip.cs: if (o.cs.Equals(nev)) { o.jel = true; uzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); } break;
+				case CEnum.tip.he: for (int i = 0; i < tan.oraDb; i++) {
 						COra o2 = tan.matOra[elemNr, i];
-						// The mark and text are added once for each hour in that building, so the
+						// The mark and text are added once for each hour in that room, so the
 						// same lesson text can appear more than once.
-						if (o2.he.Equals(nev)) { o.jel = true; pUzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); }
+						if (o2.he.Equals(nev)) { o.jel = true; uzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr); }
 					} break;
 			}
-			return pUzen;
+			return uzen;
 		}
 		public static string KeresTanRTan(int pTanId, int pElemNr, CPnt pPnt) {
             // Earlier marks are cleared first so that only the lesson found in this slot is
             // highlighted.
             CAkt.JelMindInit();
-            string pUzen = "";
-			int irany = pPnt.y;
-			int jsors = pPnt.x;
+            string uzen = "";
+			int sor = pPnt.y;
+			int nap = pPnt.x;
 			CTan tan = CTan.TanGet(pTanId);
 			// The slot is looked up in the group's table only, using the group of the given
 			// element.
 			string nev = tan.matOra[pElemNr, 0].cs;
-			CNev obj = CNev.NevGet((int)napenumNevFajta.Csoportok, nev);
-			int tanId = obj.dralariaTanId[irany, jsors];
-			int elemNr = obj.dralariaElemNr[irany, jsors];
-            pUzen = CStr.ElhTxt(pPnt);
-			if (tanId < 0) return pUzen + ": " + CL.Get("1830");
-            pUzen += ": " + CL.Get("1714") + ": ";
+			CNev obj = CNev.NevGet(CEnum.tip.cs, nev);
+			int tanId = obj.dralariaTanId[sor, nap];
+			int elemNr = obj.dralariaElemNr[sor, nap];
+            uzen = CStr.ElhTxt(pPnt);
+			if (tanId < 0) return uzen + ": " + CL.Get("1830");
+            uzen += ": " + CL.Get("1714") + ": ";
 			CTan tan2 = CTan.TanGet(tanId);
 			tan2.matOra[elemNr, 0].jel = true;
-			pUzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr);
-			return pUzen;
+			uzen += "\r\n\t" + CStr.TanTxt(tanId, elemNr);
+			return uzen;
 		}
 		public static void KeresTanElhlen() {
             CAkt.JelMindInit();
@@ -388,12 +382,12 @@ namespace torvaDex {//%Tan
         /// ties the earlier lesson in the collection wins.
         /// </summary>
         public static int TanOptKiv() {
-            int pTanId = -1;
+            int tanId = -1;
             int oraDbMax = 0;
 			int suly = 0;
             int elhDb = 0;
             switch (CAkt.ruTanKivTip) {
-				case (int)napenumRandKivTip.oraDbOraSuly:
+				case (int)cTanKivTip.oraDbOraSuly:
 					oraDbMax = 0;
 					suly = 0;
                     for(int i = 0; i < CTan.collTan.Count; i++) {
@@ -406,20 +400,20 @@ namespace torvaDex {//%Tan
 							// A larger hour count resets the weight as well, so the following
 							// equality test only replaces the choice on a strictly higher weight.
 							if (oraDb > oraDbMax) {
-								pTanId = tan.tanId;
+								tanId = tan.tanId;
 								oraDbMax = oraDb;
 								suly = sulyTan;
 							}
 							if (oraDb == oraDbMax) {
 								if (sulyTan > suly) {
-									pTanId = tan.tanId;
+									tanId = tan.tanId;
 									suly = sulyTan;
 								}
 							}
 						}
 					}
 					break;
-				case (int)napenumRandKivTip.oraSulyOraDb:
+				case (int)cTanKivTip.oraSulyOraDb:
 					oraDbMax = 0;
 					suly = 0;
 					for (int i = 0; i < CTan.collTan.Count; i++) {
@@ -430,20 +424,20 @@ namespace torvaDex {//%Tan
 							int sulyTan = tan.suly;
 							// Weight is the primary key here and hour count breaks ties.
 							if (sulyTan > suly) {
-								pTanId = tan.tanId;
+								tanId = tan.tanId;
 								oraDbMax = tan.oraDb;
 								suly = sulyTan;
 							}
 							if (sulyTan == suly) {
 								if (tan.oraDb > oraDbMax) {
-									pTanId = tan.tanId;
+									tanId = tan.tanId;
 									oraDbMax = tan.oraDb;
 								}
 							}
 						}
 					}
 					break;
-				case (int)napenumRandKivTip.ElemSulyOraSuly:
+				case (int)cTanKivTip.ElemSulyOraSuly:
 					int elemSuly = 0;
 					suly = 0;
 					for (int i = 0; i < CTan.collTan.Count; i++) {
@@ -454,20 +448,20 @@ namespace torvaDex {//%Tan
 							int sulyTan = tan.suly;
 							int elemDb = tan.elemDb;
 							if (elemDb > elemSuly) {
-								pTanId = tan.tanId;
+								tanId = tan.tanId;
 								elemSuly = elemDb;
 								suly = sulyTan;
 							}
 							if (elemDb == elemSuly) {
 								if (sulyTan > suly) {
-									pTanId = tan.tanId;
+									tanId = tan.tanId;
 									suly = sulyTan;
 								}
 							}
 						}
 					}
 					break;
-				case (int)napenumRandKivTip.OktHetSuly:
+				case (int)cTanKivTip.OktHetSuly:
 					suly = 0;
                     for (int i = 0; i < CTan.collTan.Count; i++) {
                         CTan tan = (CTan)CTan.collTan[i];
@@ -478,7 +472,7 @@ namespace torvaDex {//%Tan
 							// highest value is kept.
 							int sulyTan = tan.okHeSuly;
 							if (sulyTan > suly) {
-								pTanId = tan.tanId;
+								tanId = tan.tanId;
 								suly = sulyTan;
 							}
 						}
@@ -487,7 +481,7 @@ namespace torvaDex {//%Tan
 			}
 			// The unplaced count covers every lesson that was examined, not just the chosen one.
 			CAkt.ruElhdoDb = elhDb;
-			return pTanId;
+			return tanId;
         }
 
     }//CTanKezi
