@@ -111,11 +111,11 @@ namespace torvaDex
 
             pNaplo.Text = "\r\n" + CL.Get("3002") + "\r\n" + pNaplo.Text;
 
-            string[] nevStrings = CNev.NevSorted(2);
+            string[] nevStrings = CNev.NevSorted(CEnum.tip.cs);
 
             for (int k = 0; k < nevStrings.Length; k++)
             {
-                CNev nev = CNev.NevGet(2, nevStrings[k]);
+                CNev nev = CNev.NevGet(CEnum.tip.cs, nevStrings[k]);
                 // Each group must have a period weight of at least 1, and a period slack from 1 to
                 // 3. Slack values outside that range are reset to 1.
                 if (nev.perSuly < 1) nev.perSuly = 1;
@@ -160,7 +160,7 @@ namespace torvaDex
                     for (int k = 0; k < nevStrings.Length; k++)
                     {
                         kivNev = nevStrings[k];
-                        CNev nev = CNev.NevGet(2, kivNev);
+                        CNev nev = CNev.NevGet(CEnum.tip.cs, kivNev);
                         nev.DralariaPerSet();
                     }
 
@@ -224,7 +224,7 @@ namespace torvaDex
                     for (int k = 0; k < nevStrings.Length; k++)
                     {
                         kivNev = nevStrings[k];
-                        CNev nev = CNev.NevGet(2, kivNev);
+                        CNev nev = CNev.NevGet(CEnum.tip.cs, kivNev);
                         nev.DralariaPerSet();
                     }
 
@@ -248,7 +248,7 @@ namespace torvaDex
             // Az elhelyezési fordulatok vége
             if (!leall)
             {
-                string pUzenet =
+                string uzenet =
                     CL.Get("3104") + "\r\n" +
                     CL.Get("3106") + "\r\n" +
                     CL.Get("3108") + "\r\n" +
@@ -257,7 +257,7 @@ namespace torvaDex
                     CL.Get("3118");
 
                 timeEnd = Environment.TickCount;
-                MessageBox.Show(pUzenet, CL.Get("0034"),
+                MessageBox.Show(uzenet, CL.Get("0034"),
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
@@ -329,7 +329,7 @@ namespace torvaDex
                             for (int i = 0; i < this.elemDb; i++)
                             {
                                 string kivNev = this.kivTan.matOra[i, 0].cs;
-                                CNev nev = CNev.NevGet(2, kivNev);
+                                CNev nev = CNev.NevGet(CEnum.tip.cs, kivNev);
                                 nev.perIng = nev.perIng + 1;
                                 if (nev.perIng > 3) nev.perIng = 3;
                             }
@@ -402,7 +402,7 @@ namespace torvaDex
                             for (int i = 0; i < this.elemDb; i++)
                             {
                                 string kivNev = this.kivTan.matOra[i, 0].cs;
-                                CNev nev = CNev.NevGet(2, kivNev);
+                                CNev nev = CNev.NevGet(CEnum.tip.cs, kivNev);
                                 nev.perIng = nev.perIng + 1;
                                 if (nev.perIng > 3) nev.perIng = 3;
                             }
@@ -512,12 +512,12 @@ namespace torvaDex
             for (int n = 0; n < elemDb; n++)
             {
                 COra kivOra = this.kivTan.matOra[n, 0];
-                string kivOk = string.Copy(kivOra.cs);
+                string kivCs = string.Copy(kivOra.cs);
                 string kivTa = string.Copy(kivOra.ta);
                 if (kivTa.Length > 4) kivTa = kivTa.Substring(0, 4);
                 int kivSuly = kivOra.suly;
 
-                CNev kivNev = CNev.NevGet(2, kivOk);
+                CNev kivNev = CNev.NevGet(CEnum.tip.cs, kivCs);
 
                 for (i = 0; i < CAkt.napDb; i++)
                 {
@@ -647,22 +647,22 @@ namespace torvaDex
             int lezaras = this.kivTan.minAtlag;
             int ervMaxOraDbUtan = 3;
 
-            for (int ker = 0; ker < this.elemDb; ker++)
+            for (int elemNr = 0; elemNr < this.elemDb; elemNr++)
             {
                 int oraszam = 0;
                 while (oraszam < this.oraDb)
                 {
-                    COra kivOra = this.kivTan.matOra[ker, oraszam];
-                    int kar = kivOra.ker;
+                    COra kivOra = this.kivTan.matOra[elemNr, oraszam];
+                    int ker = kivOra.ker;
                     int ora = kivOra.ora;
                     string kivNev = kivOra.cs;
 
-                    CNev nev = CNev.NevGet(2, kivNev);
+                    CNev nev = CNev.NevGet(CEnum.tip.cs, kivNev);
                     // A group with marad 0 gets a tolerance of one more period at the end of the
                     // day for codes 2 and 3.
                     int valoszinuInc = (nev.marad == 0) ? 1 : 0;
 
-                    if (kar == 0)
+                    if (ker == 0)
                     {
                         oraszam++;
                         continue;
@@ -672,7 +672,7 @@ namespace torvaDex
                     {
                         for (int start = szakasz; start <= (lezaras - ora + 1); start++)
                         {
-                            switch (kar)
+                            switch (ker)
                             {
                                 case 1:
                                     // Example with szakasz 1: only start 1 stays open, and starts
@@ -716,9 +716,9 @@ namespace torvaDex
             // up to 12 days.
             int[,] fsNapsulyok = new int[17, 12];
             int szakasz = 0;
-            int lezaras = 16;
+            int lezaras = (int)cMax.Ora;
 
-            string[] hatoraiSorok = CNev.NevSorted(2);
+            string[] csNevek = CNev.NevSorted(CEnum.tip.cs);
             ArrayList csHasznalatok = new ArrayList();
 
             if (CAkt.ruFigyelCsDb)
@@ -728,9 +728,9 @@ namespace torvaDex
                     for (int nap = 0; nap < 12; nap++) fsNapsulyok[sor, nap] = 0;
                 }
 
-                for (int ker = 0; ker < this.elemDb; ker++)
+                for (int elemNr = 0; elemNr < this.elemDb; elemNr++)
                 {
-                    string kivOk = string.Copy(this.kivTan.matOra[ker, 0].ok);
+                    string kivOk = string.Copy(this.kivTan.matOra[elemNr, 0].ok);
                     for (int nap = 0; nap < CAkt.napDb; nap++)
                     {
                         for (int sor = szakasz; sor < lezaras + 1; sor++)
@@ -738,22 +738,22 @@ namespace torvaDex
                             int oraOsszSuly = 0;
                             csHasznalatok.Clear();
 
-                            for (int n = 0; n < hatoraiSorok.Length; n++)
+                            for (int n = 0; n < csNevek.Length; n++)
                             {
-                                CNev nev = CNev.NevGet(2, hatoraiSorok[n]);
-                                int hatoraiSorTanId = nev.dralariaTanId[sor, nap];
-                                int hatoraiSorOraNr = nev.dralariaOraNr[sor, nap];
-                                if (hatoraiSorTanId < 0) continue;
-                                CTan hatoraiSorTan = CTan.TanGet(hatoraiSorTanId);
-                                for (int i = 0; i < hatoraiSorTan.elemDb; i++)
+                                CNev nev = CNev.NevGet(CEnum.tip.cs, csNevek[n]);
+                                int csTanId = nev.dralariaTanId[sor, nap];
+                                int csOraNr = nev.dralariaOraNr[sor, nap];
+                                if (csTanId < 0) continue;
+                                CTan csTan = CTan.TanGet(csTanId);
+                                for (int i = 0; i < csTan.elemDb; i++)
                                 {
-                                    string hatoraiSorOk = hatoraiSorTan.matOra[i, 0].ok;
-                                    int okt = hatoraiSorTan.matOra[i, hatoraiSorOraNr].okt;
-                                    if (okt != 1 || !hatoraiSorOk.Equals(kivOk)) continue;
+                                    string csOk = csTan.matOra[i, 0].ok;
+                                    int okt = csTan.matOra[i, csOraNr].okt;
+                                    if (okt != 1 || !csOk.Equals(kivOk)) continue;
                                     bool okElhm = true;
                                     for (int j = 0; j < csHasznalatok.Count; j++)
                                     {
-                                        if (hatoraiSorTanId == (int)csHasznalatok[j])
+                                        if (csTanId == (int)csHasznalatok[j])
                                         {
                                             okElhm = false; // Azaz megtalálta az azonos azonosítójút, akkor arra többet nem kell figyelni
                                             break;
@@ -761,8 +761,8 @@ namespace torvaDex
                                     }
                                     if (okElhm)
                                     {
-                                        oraOsszSuly = oraOsszSuly + hatoraiSorTan.okDb;
-                                        csHasznalatok.Add(hatoraiSorTanId);
+                                        oraOsszSuly = oraOsszSuly + csTan.okDb;
+                                        csHasznalatok.Add(csTanId);
                                     }
                                 }
                             }
@@ -778,10 +778,10 @@ namespace torvaDex
                 COra kivOra = this.kivTan.matOra[i, 0];
                 string ok = string.Copy(kivOra.ok);
                 string ta = string.Copy(kivOra.ta);
-                string da = string.Copy(kivOra.cs);
-                CNev nevTan = CNev.NevGet(0, ok);
-                CNev nevTanar = CNev.NevGet(1, ta);
-                CNev nevDiak = CNev.NevGet(2, da);
+                string cs = string.Copy(kivOra.cs);
+                CNev nevOk = CNev.NevGet(CEnum.tip.ok, ok);
+                CNev nevTa = CNev.NevGet(CEnum.tip.ta, ta);
+                CNev nevCs = CNev.NevGet(CEnum.tip.cs, cs);
 
                 for (int n = 0; n < this.oraDb; n++)
                 {
@@ -803,10 +803,10 @@ namespace torvaDex
                             int osszsulyakMin = 0;
                             bool kizart = false;
 
-                            for (int semossz = sor; semossz < (sor + ora); semossz++)
+                            for (int oraSor = sor; oraSor < (sor + ora); oraSor++)
                             {
                                 if (CAkt.ruFigyelCsDb)
-                                    if (CAkt.dralariaSta[semossz, nap] + this.okDb - fsNapsulyok[semossz, nap] >
+                                    if (CAkt.dralariaSta[oraSor, nap] + this.okDb - fsNapsulyok[oraSor, nap] >
                                         CAkt.csDbMax)
                                     {
                                         this.mm[sor, nap, n] = -4;
@@ -816,41 +816,41 @@ namespace torvaDex
 
                                 if (okt == 1)
                                 {
-                                    if (nevTan.dralariaTilt[semossz, nap] >= 0)
+                                    if (nevOk.dralariaTilt[oraSor, nap] >= 0)
                                     {
                                         this.mm[sor, nap, n] = -4;
                                         kizart = true;
                                         break;
                                     }
 
-                                    if (nevTan.dralariaTanId[semossz, nap] >= 0)
+                                    if (nevOk.dralariaTanId[oraSor, nap] >= 0)
                                     {
-                                        if (nevTan.dralariaFix[semossz, nap])
+                                        if (nevOk.dralariaFix[oraSor, nap])
                                         {
                                             this.mm[sor, nap, n] = -2;
                                             kizart = true;
                                             break;
                                         }
 
-                                        osszsulyakMin += nevTan.dralariaSuly[semossz, nap];
+                                        osszsulyakMin += nevOk.dralariaSuly[oraSor, nap];
                                     }
                                 }
 
-                                if (nevTanar.dralariaTilt[semossz, nap] >= 0)
+                                if (nevTa.dralariaTilt[oraSor, nap] >= 0)
                                 {
                                     this.mm[sor, nap, n] = -4;
                                     kizart = true;
                                     break;
                                 }
 
-                                if (nevDiak.dralariaTilt[semossz, nap] >= 0)
+                                if (nevCs.dralariaTilt[oraSor, nap] >= 0)
                                 {
                                     this.mm[sor, nap, n] = -4;
                                     kizart = true;
                                     break;
                                 }
 
-                                if (nevDiak.dralariaPer[semossz, nap] == -6)
+                                if (nevCs.dralariaPer[oraSor, nap] == -6)
                                 {
                                     this.mm[sor, nap, n] = -6;
                                     kizart = true;
@@ -859,41 +859,41 @@ namespace torvaDex
 
                                 // Each period marked -5 by the group's period rule adds the
                                 // group's period weight as a cost instead of excluding the cell.
-                                if (nevDiak.dralariaPer[semossz, nap] == -5) osszsulyakMin += nevDiak.perSuly;
+                                if (nevCs.dralariaPer[oraSor, nap] == -5) osszsulyakMin += nevCs.perSuly;
 
-                                if (nevDiak.dralariaTanId[semossz, nap] >= 0)
+                                if (nevCs.dralariaTanId[oraSor, nap] >= 0)
                                 {
-                                    if (nevDiak.dralariaFix[semossz, nap])
+                                    if (nevCs.dralariaFix[oraSor, nap])
                                     {
                                         this.mm[sor, nap, n] = -2;
                                         kizart = true;
                                         break;
                                     }
 
-                                    osszsulyakMin += nevDiak.dralariaSuly[semossz, nap];
+                                    osszsulyakMin += nevCs.dralariaSuly[oraSor, nap];
                                 }
 
                                 // A lesson with no room type but a set room checks that room
                                 // directly, and records it for the cell when it is occupied.
                                 if (ht.Equals("") && !he.Equals(""))
                                 {
-                                    CNev nevKap = CNev.NevGet(5, he);
-                                    if (nevKap.dralariaTilt[semossz, nap] >= 0)
+                                    CNev nevKap = CNev.NevGet(CEnum.tip.he, he);
+                                    if (nevKap.dralariaTilt[oraSor, nap] >= 0)
                                     {
                                         this.mm[sor, nap, n] = -4;
                                         kizart = true;
                                         break;
                                     }
 
-                                    if (nevKap.dralariaTanId[semossz, nap] >= 0)
+                                    if (nevKap.dralariaTanId[oraSor, nap] >= 0)
                                     {
-                                        if (nevKap.dralariaFix[semossz, nap])
+                                        if (nevKap.dralariaFix[oraSor, nap])
                                         {
                                             this.mm[sor, nap, n] = -2;
                                             kizart = true;
                                             break;
                                         }
-                                        osszsulyakMin += nevKap.dralariaSuly[semossz, nap];
+                                        osszsulyakMin += nevKap.dralariaSuly[oraSor, nap];
                                         this.mmHe[sor, nap, n, i] = string.Copy(he);
                                     }
                                 }
@@ -907,7 +907,7 @@ namespace torvaDex
                                 string tmpHe;
                                 int heSulyMin = 32000;
 
-                                string[] kapStrings = CKap.KapGet(4, ht);
+                                string[] kapStrings = CKap.KapGet(CEnum.tip.ht, ht);
                                 for (int j = 0; j < kapStrings.Length; j++)
                                 {
                                     tmpHe = kapStrings[j];
@@ -927,23 +927,23 @@ namespace torvaDex
                                     if (!bHeNem) continue;
                                     int hetSulyok = 0;
                                     bool tiltott = false;
-                                    CNev nevKap = CNev.NevGet(5, tmpHe);
+                                    CNev nevKap = CNev.NevGet(CEnum.tip.he, tmpHe);
 
-                                    for (int semossz = sor; semossz < sor + ora; semossz++)
+                                    for (int oraSor = sor; oraSor < sor + ora; oraSor++)
                                     {
-                                        if (nevKap.dralariaTilt[semossz, nap] >= 0)
+                                        if (nevKap.dralariaTilt[oraSor, nap] >= 0)
                                         {
                                             tiltott = true;
                                             break;
                                         }
-                                        if (nevKap.dralariaTanId[semossz, nap] >= 0)
+                                        if (nevKap.dralariaTanId[oraSor, nap] >= 0)
                                         {
-                                            if (nevKap.dralariaFix[semossz, nap])
+                                            if (nevKap.dralariaFix[oraSor, nap])
                                             {
                                                 tiltott = true;
                                                 break;
                                             }
-                                            hetSulyok += nevKap.dralariaSuly[semossz, nap];
+                                            hetSulyok += nevKap.dralariaSuly[oraSor, nap];
                                         }
                                     }
 
@@ -1002,7 +1002,7 @@ namespace torvaDex
                     this.sulyOpt[n, nap] = -1;
                     this.kezdOpt[n, nap] = -1;
 
-                    for (int sor = CAkt.kezdoOra; sor <= 16 - kivOra1 + 1; sor++)
+                    for (int sor = CAkt.kezdoOra; sor <= (int)cMax.Ora - kivOra1 + 1; sor++)
                     {
                         if (this.mm[sor, nap, n] >= 0 && this.mm[sor, nap, n] < suly) // kiszedi a legkisebbet
                         {
