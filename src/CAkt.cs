@@ -33,10 +33,10 @@ namespace torvaDex
 		public static bool dbForgasszam;
 		public static bool dbOkTilt;	// Ok-ok tiltás betartása
 		public static bool dbTaTilt;	// Tárgy-tárgy tiltás betartása
-		public static bool dbCsTilt;	// Csatorna-csatorna tiltás betartása
+		public static bool dbCsTilt;	// Csoport-csoport tiltás betartása
 		public static bool dbHeTilt;	// Helyiség-helyiség tiltás betartása
 
-		public static bool dbKerHt;     // Hetipótló keresése
+		public static bool dbKerHt;     // Helyiség-típusok keresése
 		public static bool dbKerHe;		// Helyiségek keresése
 		public static bool dbKerOra;	// Óráforgatás keresése
         public static bool dbKerOkt;
@@ -92,7 +92,7 @@ namespace torvaDex
 			bool oraDel;
 
 			// Kötelező elölől törlés, mert a fixet nem lehet törölni, de fordítva a letiltják
-			CTan.CollTanElhDel(-2);
+			CTan.CollTanElhDel((int)cElh.Fix);
 			RStaInit();
 
 			if (pTip == false)
@@ -226,9 +226,9 @@ namespace torvaDex
 		//---------------------
 		public static void RNevInit()
 		{
-			for (int i1 = 0; i1 <= 16; i1++)
+			for (int i1 = 0; i1 <= (int)cMax.Ora; i1++)
 			{
-				for (int i2 = 0; i2 < 12; i2++)
+				for (int i2 = 0; i2 < (int)cMax.NapDb; i2++)
 					dralariaNev[i1, i2] = "";
 			}
 		}
@@ -236,9 +236,9 @@ namespace torvaDex
 		//---------------------
 		public static void RTanInit()
 		{
-			for (int i1 = 0; i1 <= 16; i1++)
+			for (int i1 = 0; i1 <= (int)cMax.Ora; i1++)
 			{
-				for (int i2 = 0; i2 < 12; i2++)
+				for (int i2 = 0; i2 < (int)cMax.NapDb; i2++)
 					dralariaTan[i1, i2] = "";
 			}
 		}
@@ -246,9 +246,9 @@ namespace torvaDex
 		//---------------------
 		public static void RStaInit()
 		{
-			for (int i1 = 0; i1 <= 16; i1++)
+			for (int i1 = 0; i1 <= (int)cMax.Ora; i1++)
 			{
-				for (int i2 = 0; i2 < 12; i2++)
+				for (int i2 = 0; i2 < (int)cMax.NapDb; i2++)
 					dralariaSta[i1, i2] = 0;
 			}
 		}
@@ -313,7 +313,7 @@ namespace torvaDex
 
 				switch (pTip)
 				{
-					case 0:
+					case CEnum.tip.ok:
 						if (o2.ok.Equals(pNev))
 						{
 							o2.jel = true;
@@ -322,98 +322,98 @@ namespace torvaDex
 							if (n_ora == 0)
 								s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
 
-							o3 = CNev.NevGet(1, s_ta);
+							o3 = CNev.NevGet(CEnum.tip.ta, s_ta);
 							o3.jel = true;
-							o3 = CNev.NevGet(2, s_cs);
+							o3 = CNev.NevGet(CEnum.tip.cs, s_cs);
 							o3.jel = true;
 							if (!s_ht.Equals(""))
 							{
-								o3 = CNev.NevGet(4, s_ht);
+								o3 = CNev.NevGet(CEnum.tip.ht, s_ht);
 								o3.jel = true;
 							}
 							if (!s_he.Equals(""))
 							{
-								o3 = CNev.NevGet(5, s_he);
+								o3 = CNev.NevGet(CEnum.tip.he, s_he);
 								o3.jel = true;
 							}
 						}
 						break;
-					case 1:
+					case CEnum.tip.ta:
 						if (o2.ta.Equals(pNev))
 						{
 							o2.jel = true;
 							if (n_ora == 0)
 								s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
-							o3 = CNev.NevGet(0, s_ok);
+							o3 = CNev.NevGet(CEnum.tip.ok, s_ok);
 							o3.jel = true;
-							o3 = CNev.NevGet(2, s_cs);
+							o3 = CNev.NevGet(CEnum.tip.cs, s_cs);
 							o3.jel = true;
 							if (!s_ht.Equals(""))
 							{
-								o3 = CNev.NevGet(4, s_ht);
+								o3 = CNev.NevGet(CEnum.tip.ht, s_ht);
 								o3.jel = true;
 							}
 							if (!s_he.Equals(""))
 							{
-								o3 = CNev.NevGet(5, s_he);
+								o3 = CNev.NevGet(CEnum.tip.he, s_he);
 								o3.jel = true;
 							}
 						}
 						break;
-					case 2:
+					case CEnum.tip.cs:
 						if (o2.cs.Equals(pNev))
 						{
 							o2.jel = true;
 							if (n_ora == 0)
 								s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
-							o3 = CNev.NevGet(0, s_ok);
+							o3 = CNev.NevGet(CEnum.tip.ok, s_ok);
 							o3.jel = true;
-							o3 = CNev.NevGet(1, s_ta);
+							o3 = CNev.NevGet(CEnum.tip.ta, s_ta);
 							o3.jel = true;
 							if (!s_ht.Equals(""))
 							{
-								o3 = CNev.NevGet(4, s_ht);
+								o3 = CNev.NevGet(CEnum.tip.ht, s_ht);
 								o3.jel = true;
 							}
 							if (!s_he.Equals(""))
 							{
-								o3 = CNev.NevGet(5, s_he);
+								o3 = CNev.NevGet(CEnum.tip.he, s_he);
 								o3.jel = true;
 							}
 						}
 						break;
-					case 4:
+					case CEnum.tip.ht:
 						if (o2.ht.Equals(pNev))
 						{
 							o4 = CTan.TanGet(n_tanid);
 							o4.matOra[n_elem, 0].jel = true;
 							s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
-							o3 = CNev.NevGet(0, s_ok);
+							o3 = CNev.NevGet(CEnum.tip.ok, s_ok);
 							o3.jel = true;
-							o3 = CNev.NevGet(1, s_ta);
+							o3 = CNev.NevGet(CEnum.tip.ta, s_ta);
 							o3.jel = true;
-							o3 = CNev.NevGet(2, s_cs);
+							o3 = CNev.NevGet(CEnum.tip.cs, s_cs);
 							o3.jel = true;
 							if (!s_he.Equals(""))
 							{
-								o3 = CNev.NevGet(5, s_he);
+								o3 = CNev.NevGet(CEnum.tip.he, s_he);
 								o3.jel = true;
 							}
 						}
 						break;
-					case 5:
+					case CEnum.tip.he:
 						if (o2.he.Equals(pNev))
 						{
 							o4 = CTan.TanGet(n_tanid);
 							o4.matOra[n_elem, 0].jel = true;
-							o3 = CNev.NevGet(0, s_ok);
+							o3 = CNev.NevGet(CEnum.tip.ok, s_ok);
 							o3.jel = true;
-							o3 = CNev.NevGet(1, s_ta);
+							o3 = CNev.NevGet(CEnum.tip.ta, s_ta);
 							o3.jel = true;
-							o3 = CNev.NevGet(2, s_cs);
+							o3 = CNev.NevGet(CEnum.tip.cs, s_cs);
 							o3.jel = true;
 							if (!s_ht.Equals(""))
-								o3 = CNev.NevGet(4, s_ht);
+								o3 = CNev.NevGet(CEnum.tip.ht, s_ht);
 							o3.jel = true;
 							s_tanid = s_tanid + "\r\n\t" + CStr.TanTxt(n_tanid, n_elem);
 						}
@@ -452,7 +452,7 @@ namespace torvaDex
 						if (n_tanid >= 0) { tilt = false; break; }
 						n_tilt = o1.dralariaTilt[i5, i1];
 						if (n_tilt >= 0) { tilt = false; break; }
-						if (n_tip == 1)
+						if (n_tip == CEnum.tip.ta)
 						{
 							n_suly = o1.dralariaSuly[i5, i1];
 							if (n_suly > 0) { tilt = false; break; }

@@ -108,12 +108,12 @@ namespace torvaDex
 		public static string KeziNevUj(string pNevU)
 		{
 			string m			= "";
-			int    pTip			= CAkt.kiTip;
+			int    tip			= CAkt.kiTip;
 			string sNevU		= pNevU.Trim();
-			bool   bControll	= NevControll(pTip, sNevU);
+			bool   bControll	= NevControll(tip, sNevU);
 			if ( ! bControll ) return m;
-			NevUj(pTip, sNevU);
-			m = sNevU  +  "  [" + CL.Get("2617") + ": " + CStr.TipTxt(pTip, 1) + "]";
+			NevUj(tip, sNevU);
+			m = sNevU  +  "  [" + CL.Get("2617") + ": " + CStr.TipTxt(tip, 1) + "]";
 			return m;
 		}
 		/// <summary>
@@ -125,7 +125,7 @@ namespace torvaDex
 			string m		= "";
 			CNevTip oNevTip	= new CNevTip();
 			string sNevR	= oNevTip.nev;
-			int    pTip		= oNevTip.tip;
+			int    tip		= oNevTip.tip;
 			if ( sNevR.Equals("") )
 			{
 				string m1 = CL.Get("2310");
@@ -133,7 +133,7 @@ namespace torvaDex
 				return m;
 			}
 			string sNevU		= pNevU.Trim();
-			bool   bControll	= NevControll(pTip, sNevU);
+			bool   bControll	= NevControll(tip, sNevU);
 			if ( ! bControll ) return m;
 			string m2			= CL.Get("0036") + "  " + sNevR + " <-- " + sNevU;
 			if ( MessageBox.Show(m2,	CL.Get("2307") + ": " +
@@ -142,17 +142,17 @@ namespace torvaDex
 				MessageBoxIcon.Question) == DialogResult.No ) return m;
 			// Dependent records are renamed before the register entry itself, since they still
 			// look the old name up by sNevR.
-			CTanKezi.TanJavNevJavMiatt(pTip, sNevR, sNevU);
-			CKap.KapJavNevJavMiatt(pTip, sNevR, sNevU);
-			CTilt.TiltJavNevJavMiatt(pTip, sNevR, sNevU);
-			CNev d		= NevGet(pTip, sNevR);
+			CTanKezi.TanJavNevJavMiatt(tip, sNevR, sNevU);
+			CKap.KapJavNevJavMiatt(tip, sNevR, sNevU);
+			CTilt.TiltJavNevJavMiatt(tip, sNevR, sNevU);
+			CNev d		= NevGet(tip, sNevR);
 			d.nev		= sNevU;
 			// Derived collections are rebuilt after the rename so lesson lists and weekly totals
 			// follow the new name.
 			CTan.CollTanSet();
 			CollNevOraiSet();
 			CollNevOraSzumSet();
-			m = sNevR + " <-- " + sNevU  +  "  [" + CL.Get("2304") + ": " + CStr.TipTxt(pTip, 1) + "]";
+			m = sNevR + " <-- " + sNevU  +  "  [" + CL.Get("2304") + ": " + CStr.TipTxt(tip, 1) + "]";
 			return m;
 		}
 		/// <summary>
@@ -194,9 +194,9 @@ namespace torvaDex
 			for ( int i = 0 ; i < COra.collOra.Count ; i++ )
 			{
 				COra o = (COra)COra.collOra[i];
-				if	(  (tip == 0 && nev.Equals(o.ok))
-					|| (tip == 2 && nev.Equals(o.cs))
-					|| (tip == 5 && nev.Equals(o.he)) )
+				if	(  (tip == CEnum.tip.ok && nev.Equals(o.ok))
+					|| (tip == CEnum.tip.cs && nev.Equals(o.cs))
+					|| (tip == CEnum.tip.he && nev.Equals(o.he)) )
 				{
 					collNevOrai.Add(o);
 				}
@@ -216,7 +216,7 @@ namespace torvaDex
 		/// </summary>
 		public void TiltSet()
 		{
-			for ( int oraNr = 0 ; oraNr <= 16 ; oraNr++ )
+			for ( int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++ )
 			{
 				for ( int napNr = 0 ; napNr < CAkt.napDb ; napNr++ )
 					dralariaTilt[oraNr, napNr] = -1;
@@ -242,7 +242,7 @@ namespace torvaDex
 		/// </summary>
 		public void ElhInit()
 		{
-			for ( int oraNr = 0 ; oraNr <= 16 ; oraNr++ )
+			for ( int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++ )
 			{
 				for ( int napNr = 0 ; napNr < CAkt.napDb ; napNr++ )
 				{
@@ -283,7 +283,7 @@ namespace torvaDex
 						bool bTalal	= false;
 						switch (tip)
 						{
-						case 0 :
+						case CEnum.tip.ok :
 							if ( ora.ok.Equals(nev) )
 							{
 								// A teacher's hours count only when okt is 1, yet the match still
@@ -292,28 +292,28 @@ namespace torvaDex
 								bTalal = true;
 							}
 							break;
-						case 1 :
+						case CEnum.tip.ta :
 							if ( ora.ta.Equals(nev) )
 							{
 								osszOra += ora.ora;
 								bTalal = true;
 							}
 							break;
-						case 2 :
+						case CEnum.tip.cs :
 							if ( ora.cs.Equals(nev) )
 							{
 								osszOra += ora.ora;
 								bTalal = true;
 							}
 							break;
-						case 4 :
+						case CEnum.tip.ht :
 							if ( ora.ht.Equals(nev) )
 							{
 								osszOra += ora.ora;
 								bTalal = true;
 							}
 							break;
-						case 5 :
+						case CEnum.tip.he :
 							if ( ora.he.Equals(nev) )
 							{
 								osszOra += ora.ora;
@@ -326,7 +326,7 @@ namespace torvaDex
 				}
 			}
 			this.osszOra = osszOra;
-			if ( tip == 2 ) OraAtlagSet();
+			if ( tip == CEnum.tip.cs ) OraAtlagSet();
 		}
 		/// <summary>
 		/// Works out a group's daily lesson average from its weekly total. Lessons before the first
@@ -338,7 +338,7 @@ namespace torvaDex
 		{
 			int	kezdoOraNr	= CAkt.kezdoOra;
 			int	napDb		= CAkt.napDb;
-			int	maxOraNr	= 16;
+			int	maxOraNr	= (int)cMax.Ora;
 			int osszOra		= this.osszOra;
 			int elobb		= 0;
 			int oraNr;
@@ -353,8 +353,8 @@ namespace torvaDex
 			}
 			osszOra		-= elobb;
 			int kikot	= 0;
-			int atlag	= (int)osszOra / napDb;
-			int marad	= (int)osszOra % napDb;
+			int atlag	= osszOra / napDb;
+			int marad	= osszOra % napDb;
 			// The average never drops below 5 lessons per day.
 			if ( atlag < 5 )
 			{
@@ -387,8 +387,8 @@ namespace torvaDex
 				}
 				else
 					bAtlag	= false;
-				atlag		= (int)(osszOra + tilt) / napDb;
-				marad		= (int)(osszOra + tilt) % napDb;
+				atlag		= (osszOra + tilt) / napDb;
+				marad		= (osszOra + tilt) % napDb;
 				if ( atlag < 5 )
 				{
 					atlag = 5;
@@ -471,21 +471,21 @@ namespace torvaDex
 		/// </summary>
 		public void DralariaPerSet()
 		{
-			if ( tip != 2 || nev.Equals("") ) return;
+			if ( tip != CEnum.tip.cs || nev.Equals("") ) return;
 			int tilt	= 0;
 			for (int napNr = 0 ; napNr < CAkt.napDb ; napNr++)
 			{
-				for (int oraNr = CAkt.kezdoOra ; oraNr <= 16 ; oraNr++)
+				for (int oraNr = CAkt.kezdoOra ; oraNr <= (int)cMax.Ora ; oraNr++)
 					if ( dralariaTilt[oraNr, napNr] >= 0 ) tilt++;
 			}
 			for (int napNr = 0 ; napNr < CAkt.napDb ; napNr++)
 			{
-				for (int oraNr = 0 ; oraNr <= 16 ; oraNr++)
+				for (int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++)
 					dralariaPer[oraNr, napNr]	= -1;
 			}
-			int maxSzabad	= CAkt.napDb * (16 - CAkt.kezdoOra + 1);
+			int maxSzabad	= CAkt.napDb * ((int)cMax.Ora - CAkt.kezdoOra + 1);
 			// Cap so that at least 5 periods per day stay usable.
-			int maxEljatKell= CAkt.napDb * (16 - CAkt.kezdoOra - 5 + 1);
+			int maxEljatKell= CAkt.napDb * ((int)cMax.Ora - CAkt.kezdoOra - 5 + 1);
 			int eljatMax	= maxSzabad - osszOra - tilt + elobb;
 			if ( eljatMax > maxEljatKell ) eljatMax = maxEljatKell;
 			int eljat		= 0;
@@ -494,7 +494,7 @@ namespace torvaDex
 			int zaroOra		= atlag  +  perIng - 1;
 			if ( ! CAkt.ruFigyelPer ) if ( marad > 0 ) zaroOra++;
 			bool bTanHo		= false;
-			for (int oraNr = 16 ; oraNr >= CAkt.kezdoOra ; oraNr--)
+			for (int oraNr = (int)cMax.Ora ; oraNr >= CAkt.kezdoOra ; oraNr--)
 			{
 				if ( eljat >= eljatMax ) break;
 				if ( oraNr > zaroOra )
@@ -660,12 +660,12 @@ namespace torvaDex
 		/// </summary>
 		public static bool		NevControll(int pTip, string pNevU)
 		{
-			string Verzio	= CL.Get("2307") + ": " + CL.Get("1730") + ": " + CL.Get("2617");
-			if ( pTip != 0 && pTip != 1 && pTip != 2 && pTip != 4 && pTip != 5 )
+			string cim	= CL.Get("2307") + ": " + CL.Get("1730") + ": " + CL.Get("2617");
+			if ( pTip != CEnum.tip.ok && pTip != CEnum.tip.ta && pTip != CEnum.tip.cs && pTip != CEnum.tip.ht && pTip != CEnum.tip.he )
 				return false;
 			if ( pNevU.Equals("") )
 			{
-				MessageBox.Show(CL.Get("2312"), Verzio);
+				MessageBox.Show(CL.Get("2312"), cim);
 				return false;
 			}
 			string nevU		= pNevU.ToLower().Trim();
@@ -677,7 +677,7 @@ namespace torvaDex
 					nevJelU = d.nev.ToLower().Trim();
 				if ( nevU.Equals(nevJelU) )
 				{
-					MessageBox.Show(CL.Get("2314"), Verzio);
+					MessageBox.Show(CL.Get("2314"), cim);
 					return false;
 				}
 			}
@@ -689,14 +689,14 @@ namespace torvaDex
 		/// </summary>
 		public void DralariaCellaSet()
 		{
-			for (int oraNr = 0 ; oraNr <= 16 ; oraNr++)
+			for (int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++)
 			{
 				for ( int napNr = 0 ; napNr < CAkt.napDb ; napNr++ )
 				{
 					dralariaCella[oraNr, napNr]	= "";
 				}
 			}
-			for ( int oraNr = 0 ; oraNr <= 16 ; oraNr++ )
+			for ( int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++ )
 			{
 				for ( int napNr = 0 ; napNr < CAkt.napDb ; napNr++ )
 				{
@@ -707,7 +707,7 @@ namespace torvaDex
 						string nevText	= CStr.DralariaCellaTxt(tanId, oraId, tip, nev, false);
 						dralariaCella[oraNr, napNr] = nevText;
 					}
-					if ( tip == 1 || tip == 4 )
+					if ( tip == CEnum.tip.ta || tip == CEnum.tip.ht )
 					{
 						if ( dralariaSuly[oraNr, napNr] > 0 )
 							dralariaCella[oraNr, napNr] = "" + dralariaSuly[oraNr, napNr] + " " + CL.Get("1103") + "";
@@ -728,7 +728,7 @@ namespace torvaDex
 			m				= m + "  " + CL.Get("1824") + ":" + tilt;
 			int atlag		= this.atlag;
 			if ( marad > 0 ) atlag--;
-			if ( tip == 2 )
+			if ( tip == CEnum.tip.cs )
 			{
 				u			= u + "  " + CL.Get("1122") + ":" + elobb;
 				u			= u + "  " + CL.Get("1123") + ":" + kivul;
@@ -736,7 +736,7 @@ namespace torvaDex
 				u			= u + "  " + CL.Get("1121") + ":" + marad;
 			}
 			m				= m + u + " ]";
-			m				= m.PadRight(110, System.Convert.ToChar(" "))
+			m				= m.PadRight(110, ' ')
 				+ CL.Get("1826") + ":" + CStr.ElhTxt(pPnt);
 			return m;
 		}
@@ -750,7 +750,7 @@ namespace torvaDex
 			if ( nev == "" ) return;
 			CAkt.RNevInit();
 			DralariaCellaSet();
-			for ( int oraNr = 0 ; oraNr <= 16 ; oraNr++ )
+			for ( int oraNr = 0 ; oraNr <= (int)cMax.Ora ; oraNr++ )
 			{
 				for ( int napNr = 0 ; napNr < CAkt.napDb ; napNr++ )
 				{
