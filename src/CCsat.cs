@@ -97,10 +97,10 @@ namespace torvaDex
                 }
             }
 
-            // Placements of both items are cleared with -2 before the join; for KeziCsatNext this
-            // happens only after every check has passed.
-            cTanStart.ElhDelTan(-2);
-            cTanNext.ElhDelTan(-2);
+            // Placements of both items are cleared, fixed ones too, before the join; for
+            // KeziCsatNext this happens only after every check has passed.
+            cTanStart.ElhDelTan((int)cElh.Fix);
+            cTanNext.ElhDelTan((int)cElh.Fix);
 
             //Kézi sáv definiálása
 
@@ -159,7 +159,7 @@ namespace torvaDex
             // removed.
             sCimke = CStr.TanTxt(iTanId, iElemNr) + " [" + CL.Get("2504") + "]";
 
-            cTan.ElhDelTan(-2);
+            cTan.ElhDelTan((int)cElh.Fix);
 
             // The removed element is given a fresh id taken from COra.TanIdUj and becomes element
             // 0 of that id.

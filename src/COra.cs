@@ -115,8 +115,8 @@ namespace torvaDex
         {
             for (int i = 0; i < COra.collOra.Count; i++)
             {
-                COra pELEM = (COra)COra.collOra[i];
-                if (pELEM.oraId == pOraId) return pELEM;
+                COra elem = (COra)COra.collOra[i];
+                if (elem.oraId == pOraId) return elem;
             }
             return null;
         }
@@ -125,8 +125,8 @@ namespace torvaDex
         {
             for (int i = 0; i < COra.collOra.Count; i++)
             {
-                COra pELEM = (COra)COra.collOra[i];
-                if (pELEM.oraId == pOraId)
+                COra elem = (COra)COra.collOra[i];
+                if (elem.oraId == pOraId)
                 {
                     COra.collOra.RemoveAt(i);
                     return;
@@ -144,28 +144,28 @@ namespace torvaDex
         }
 
         /// <summary>
-        /// pTip selects which saved assignments to reset on every lesson: 0 both rooms, 1 only the
-        /// builder room, 2 the specific flag, 3 the teaching type. Other values do nothing.
+        /// pTip selects which saved assignments to reset on every lesson: 0 room type and room, 1
+        /// only the room, 2 the request, 3 the teaching type. Other values do nothing.
         /// </summary>
         public static void OraInit(int pTip)
         {
             for (int i = 0; i < collOra.Count; i++)
             {
-                COra pELEM = (COra)collOra[i];
+                COra elem = (COra)collOra[i];
                 switch (pTip)
                 {
                     case 0: // teljes
-                        pELEM.ht = "";
-                        pELEM.he = "";
+                        elem.ht = "";
+                        elem.he = "";
                         break;
                     case 1: // nem marad építő
-                        pELEM.he = "";
+                        elem.he = "";
                         break;
                     case 2: // minden konkrét elvetése
-                        pELEM.ker = 0;
+                        elem.ker = 0;
                         break;
                     case 3: // minden nem típus elvetése
-                        pELEM.okt = 1;
+                        elem.okt = 1;
                         break;
                 }
             }
@@ -183,22 +183,22 @@ namespace torvaDex
                     // Ha Nincs előhelyezve, akkor 
                     // 1. Minden elemére, ahol van hozott terem kell építőt találni
                     // Mintha a pPnt bal felső pozíciójára helyezést próbálnánk
-                    CGep pGEP = new CGep(pTanId);
-                    pGEP.MMInit();
-                    pGEP.MMKerFeltolt();
-                    pGEP.MMFeltolt();
-                    // Builder rooms are written one element at a time. If a later element finds no
-                    // room, the earlier ones keep the rooms already assigned.
+                    CGep gep = new CGep(pTanId);
+                    gep.MMInit();
+                    gep.MMKerFeltolt();
+                    gep.MMFeltolt();
+                    // Rooms are written one element at a time. If a later element finds no room,
+                    // the earlier ones keep the rooms already assigned.
                     for(int i = 0; i < tanELEM.elemDb; i++)
                     {
-                        string pHt = string.Copy(tanELEM.matOra[i, pOraNr].ht);
-                        if (!pHt.Equals(""))
+                        string sHt = string.Copy(tanELEM.matOra[i, pOraNr].ht);
+                        if (!sHt.Equals(""))
                         {
-                            string pHe = pGEP.mmHe[pPnt.y, pPnt.x, pOraNr, i];
-                            if (!pHe.Equals(""))
+                            string sHe = gep.mmHe[pPnt.y, pPnt.x, pOraNr, i];
+                            if (!sHe.Equals(""))
                             {
                                 // Ha van megfelelő elem, akkor beírjuk
-                                tanELEM.matOra[i, pOraNr].he = pHe;
+                                tanELEM.matOra[i, pOraNr].he = sHe;
                             }
                             else
                             {
@@ -247,8 +247,8 @@ namespace torvaDex
         }
 
         /// <summary>
-        /// Returns {brought room, builder room}, holding the values that were released or newly
-        /// set. Both are empty when nothing was selected.
+        /// Returns {room type, room}, holding the values that were released or newly set. Both are
+        /// empty when nothing was selected.
         /// </summary>
         public static string[] HtForgat(int pTanId, int pElemNr, int pOraNr)
         {
@@ -256,8 +256,8 @@ namespace torvaDex
             result[0] = "";
             result[1] = "";
             // Hozott terem
-            CTan pTan = CTan.TanGet(pTanId);
-            COra oraELEM = pTan.matOra[pElemNr, pOraNr];
+            CTan tan = CTan.TanGet(pTanId);
+            COra oraELEM = tan.matOra[pElemNr, pOraNr];
             // Kijelölt sor elemei
             string oHt = oraELEM.ht;
             if (oHt == null) oHt = string.Copy("");
@@ -287,18 +287,18 @@ namespace torvaDex
                     if (oElh != 0)
                     {
                         // El kell távolítani az elemet az előhelyezettek közül 
-                        pTan.ElhDel(pOraNr);
+                        tan.ElhDel(pOraNr);
                     }
                     // Rögzítjük a kijelölt hozott termet
                     oraELEM.ht = string.Copy(akHt);
                     oraELEM.he = "";
                     // Az új hozott terem NevSzum-jának frissítése
-                    CNev nevH = CNev.NevGet(4, akHt);
+                    CNev nevH = CNev.NevGet(CEnum.tip.ht, akHt);
                     nevH.OraSzumSet();
                     // Az előző építő NevSzum-jának frissítése
                     if (!oHe.Equals(""))
                     {
-                        CNev nevE = CNev.NevGet(5, oHe);
+                        CNev nevE = CNev.NevGet(CEnum.tip.he, oHe);
                         nevE.OraSzumSet();
                     }
                     result[0] = akHt;
@@ -310,18 +310,18 @@ namespace torvaDex
                 if (oElh != 0)
                 {
                     // El kell távolítani az elemet az előhelyezettek közül 
-                    pTan.ElhDel(pOraNr);
+                    tan.ElhDel(pOraNr);
                 }
                 // Előző elem végleges törlése
                 oraELEM.ht = "";
                 oraELEM.he = "";
                 // Az előző hozott terem NevSzum-jának frissítése
-                CNev nevH = CNev.NevGet(4, oHt);
+                CNev nevH = CNev.NevGet(CEnum.tip.ht, oHt);
                 nevH.OraSzumSet();
                 // Az előző építő NevSzum-jának frissítése
                 if (!oHe.Equals(""))
                 {
-                    CNev nevELEM = CNev.NevGet(5, oHe);
+                    CNev nevELEM = CNev.NevGet(CEnum.tip.he, oHe);
                     nevELEM.OraSzumSet();
                 }
                 // Adatok az elemnek
@@ -331,12 +331,12 @@ namespace torvaDex
             // Előhelyezés helyreállítása
             if (oElh != 0)
             {
-                pTan.ElhElh(pOraNr, oPnt);
+                tan.ElhElh(pOraNr, oPnt);
             }
             // Ha volt kézi előhelyezés, akkor azt itt kell megívnunk 
             if (oElh == -2)
             {
-                pTan.ElhFix(pOraNr);
+                tan.ElhFix(pOraNr);
             }
 
             return result;
@@ -376,17 +376,16 @@ namespace torvaDex
                                     MessageBoxIcon.Warning);
                     return result;
                 }
-                CNev nevHozoELEM = CNev.NevGet(5, akHe);
+                CNev nevHe = CNev.NevGet(CEnum.tip.he, akHe);
                 // Az előhelyezéseket meg kell szüntetni
                 if (oElh != 0)
                 {
-                    // Before the builder room takes over a placed lesson, every covered slot must
-                    // be free in that room's schedule and not blocked; a value of 0 or more means
-                    // taken.
+                    // Before the room takes over a placed lesson, every covered slot must be free
+                    // in that room's schedule and not blocked; a value of 0 or more means taken.
                     for (int pY = pozY; pY < maxY; pY++)
                     {
                         // Foglalt vagy tiltott hely esetén kilépünk
-                        if (nevHozoELEM.dralariaTanId[pY, pozX] >= 0)
+                        if (nevHe.dralariaTanId[pY, pozX] >= 0)
                         {
                             MessageBox.Show(CL.Get("1832") + "!", CL.Get("0034"),
                                              MessageBoxButtons.OK,
@@ -394,7 +393,7 @@ namespace torvaDex
                             return result;
                         }
 
-                        if (nevHozoELEM.dralariaTilt[pY, pozX] >= 0)
+                        if (nevHe.dralariaTilt[pY, pozX] >= 0)
                         {
                             MessageBox.Show(CL.Get("1822") + "!", CL.Get("0034"),
                                 MessageBoxButtons.OK,
@@ -409,12 +408,12 @@ namespace torvaDex
                 oraELEM.ht = "";
                 oraELEM.he = string.Copy(akHe);
                 // Az új építő NevSzum-jának frissítése
-                nevHozoELEM.OraSzumSet();
+                nevHe.OraSzumSet();
                 // Az előző hozott terem NevSzum-jának frissítése
                 if (!oHt.Equals(""))
                 {
-                    CNev nevOraELEM = CNev.NevGet(4, oHt);
-                    nevOraELEM.OraSzumSet();
+                    CNev nevHt = CNev.NevGet(CEnum.tip.ht, oHt);
+                    nevHt.OraSzumSet();
                 }
                 result[0] = oHt;
                 result[1] = akHe;
@@ -430,13 +429,13 @@ namespace torvaDex
                 oraELEM.ht = "";
                 oraELEM.he = "";
                 // Az előző építő NevSzum-jának frissítése
-                CNev nevEpitoELEM = CNev.NevGet(5, oHe);
-                nevEpitoELEM.OraSzumSet();
+                CNev nevHe = CNev.NevGet(CEnum.tip.he, oHe);
+                nevHe.OraSzumSet();
                 // Az előző hozott terem NevSzum-jának frissítése
                 if (!oHt.Equals(""))
                 {
-                    CNev nevOraELEM = CNev.NevGet(4, oHt);
-                    nevOraELEM.OraSzumSet();
+                    CNev nevHt = CNev.NevGet(CEnum.tip.ht, oHt);
+                    nevHt.OraSzumSet();
                 }
                 result[0] = oHt;
                 result[1] = oHe;
@@ -461,8 +460,8 @@ namespace torvaDex
             int ik = -1;
             for (int i = 0; i < COra.collOra.Count; i++)
             {
-                COra pELEM = (COra)COra.collOra[i];
-                ik = pELEM.oraId;
+                COra elem = (COra)COra.collOra[i];
+                ik = elem.oraId;
                 if (ik > maxKeszId) maxKeszId = ik;
             }
             maxKeszId = maxKeszId + 1;
@@ -479,8 +478,8 @@ namespace torvaDex
             int ik = -1;
             for (int i = 0; i < collOra.Count; i++)
             {
-                COra pELEM = (COra)collOra[i];
-                ik = pELEM.tanId;
+                COra elem = (COra)collOra[i];
+                ik = elem.tanId;
                 if (ik > maxKeszId) maxKeszId = ik;
             }
             maxKeszId = maxKeszId + 1;

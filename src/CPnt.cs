@@ -20,7 +20,7 @@ namespace torvaDex
     /// </summary>
     public void Javit ()
       { if (this.y < 0) this.y = 0;
-      if (this.y > 16) this.y = 16;
+      if (this.y > (int)cMax.Ora) this.y = (int)cMax.Ora;
       if (this.x < 0) this.x = 0;
       if (this.x >= CAkt.napDb) this.x = CAkt.napDb - 1;
       }

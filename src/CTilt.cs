@@ -107,23 +107,23 @@ namespace torvaDex
         CNevTip kntip = new CNevTip();
         string kn = kntip.nev;
         int kt = kntip.tip;
-        bool vanovgyari;
+        bool tilthato;
         CNev nn;
         int tiltid;
         string[] s = new string[10];
 
             // Without a current name there is nothing to toggle.
             if (kn == "") return szoveg;
-            vanovgyari = false;
+            tilthato = false;
             // Only types 0, 1, 2 and 5 accept hand-made blocks; all others return with no change.
             switch (kt)
             {
-                case 0: vanovgyari = true; break;
-                case 1: vanovgyari = true; break;
-                case 2: vanovgyari = true; break;
-                case 5: vanovgyari = true; break;
+                case CEnum.tip.ok: tilthato = true; break;
+                case CEnum.tip.ta: tilthato = true; break;
+                case CEnum.tip.cs: tilthato = true; break;
+                case CEnum.tip.he: tilthato = true; break;
             }
-            if (!vanovgyari) return szoveg;
+            if (!tilthato) return szoveg;
 
             nn = CNev.NevGet(kt, kn);
             if (nn == null) return szoveg;
