@@ -124,7 +124,7 @@ namespace Excel
     public class Range
     {
         private readonly Worksheet ws;
-        public CellFont Font = new CellFont();
+        public Font Font = new Font();
         public Borders Borders = new Borders();
 
         internal Range(Worksheet pWs)
@@ -153,7 +153,7 @@ namespace Excel
         }
     }
 
-    public class CellFont
+    public class Font
     {
         public bool Bold;
         public double Size;
