@@ -66,9 +66,7 @@ namespace torvaDex
             lblVerzio.Height = H;
             lblVerzio.TextAlign = ContentAlignment.MiddleCenter;
             lblVerzio.TabIndex = 1;
-            // The version text is built from the literal parts 6, 1 and 5, giving for example
-            // "...: 6.1.5".
-            lblVerzio.Text = CL.Get("0012") + ": " + 6 + "." + 1 + "." + 5;
+            lblVerzio.Text = CL.Get("0012") + ": " + (int)cVer.Major + "." + (int)cVer.Minor + "." + (int)cVer.Revisio;
             Y += H + staticSpace;
 
             lblCim = new Label();

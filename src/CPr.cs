@@ -63,7 +63,7 @@ namespace torvaDex
       int r0, c0, c1, r1, c, ora;
       string nev;
 
-      if (prMitIr == 0)
+      if (prMitIr == CEnum.prMit.prLap)
         { // order
         r0 = 1;
         string[] aX = CNev.NevSorted(prDralariaTip);
@@ -76,7 +76,7 @@ namespace torvaDex
           ws.Cells[r0, 4] = CL.Get("1806") + ": " + cn.osszOra;
           a1 = (Excel.Range)ws.Cells[r0, 2];
           a2 = (Excel.Range)ws.Cells[r0, 4];
-          r =  (Excel.Range)ws.get_Range(a1, a2);
+          r =  ws.get_Range(a1, a2);
           r.Font.Bold = true;
           r.Font.Size = 8;
 
@@ -103,7 +103,7 @@ namespace torvaDex
  
           // The last grid column is 1 + number of days; with days 1..5 that is column 6.
           a2 = (Excel.Range) ws.Cells[r0, 1 + prNapZ - prNapK + 1];
-          r =  (Excel.Range)ws.get_Range (a1, a2);
+          r =  ws.get_Range(a1, a2);
           r.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
           r.Borders.Weight = Excel.XlBorderWeight.xlThin;
           r.Font.Size = 8;
@@ -121,7 +121,7 @@ namespace torvaDex
         ws.Name = CL.Get("4002");
         } // mit == 0
       
-      if (prMitIr == 1)
+      if (prMitIr == CEnum.prMit.prSor)
         { // matrix
         c0 = 0;
         for (c = prNapK - 1; c <= prNapZ - 1; c++)
@@ -148,7 +148,7 @@ namespace torvaDex
         c = 1 + (prNapZ - prNapK + 1) * (prOraZ - prOraK + 1);
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[2, c];
-        r  = (Excel.Range) ws.get_Range(a1, a2);
+        r  = ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
         
@@ -178,14 +178,14 @@ namespace torvaDex
           
         a1 = (Excel.Range) ws.Cells[2, 1];
         a2 = (Excel.Range) ws.Cells[r1 + 1, c];
-        r =  (Excel.Range)ws.get_Range (a1, a2);
+        r =  ws.get_Range(a1, a2);
         r.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
         r.Borders.Weight = Excel.XlBorderWeight.xlThin;
         r.Font.Size = 8;        
 
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[r1 + 1, 1];
-        r =  (Excel.Range)ws.get_Range (a1, a2);
+        r =  ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;        
         
@@ -201,7 +201,7 @@ namespace torvaDex
         ws.Name = CL.Get("4003");
         } // mit == 1
 
-      if (prMitIr == 2)
+      if (prMitIr == CEnum.prMit.prTan)
         { // txt
         r0 = 1;
         ws.Cells[r0, 1] = CL.Get("1702");
@@ -214,7 +214,7 @@ namespace torvaDex
         ws.Cells[r0, 8] = CL.Get("1780");
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[1, 8];
-        r  = (Excel.Range) ws.get_Range(a1, a2);
+        r  = ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
         
@@ -280,7 +280,7 @@ namespace torvaDex
         // outside the framed range.
         a1 = (Excel.Range) ws.Cells[3, 1];
         a2 = (Excel.Range) ws.Cells[r0, 8];
-        r =   (Excel.Range)ws.get_Range (a1, a2);        
+        r =   ws.get_Range(a1, a2);        
         r.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
         r.Borders.Weight    = Excel.XlBorderWeight.xlThin;
         r.Font.Size = 8;
@@ -296,18 +296,18 @@ namespace torvaDex
         ws.Name = CL.Get("1704");
         } // mit == 2
 
-      if (prMitIr == 3)
+      if (prMitIr == CEnum.prMit.prFel)
         { // oratérkép
-        string[] aOk = CNev.NevSorted(0); // osztály
-        string[] aTa = CNev.NevSorted(1); // tanár
-        string[] aCs = CNev.NevSorted(2); // tárgy
+        string[] aOk = CNev.NevSorted(CEnum.tip.ok); // oktató
+        string[] aTa = CNev.NevSorted(CEnum.tip.ta); // tantárgy
+        string[] aCs = CNev.NevSorted(CEnum.tip.cs); // csoport
         int ni = aCs.Length;
 
         r0 = 1;
         ws.Cells[r0, 1] = CL.Get("1720");
         ws.Cells[r0, 2] = CL.Get("1702");
-        // The total column comes after the class and teacher columns and one column per subject;
-        // with 10 subjects it is column 13.
+        // The total column comes after the teacher and subject columns and one column per group;
+        // with 10 groups it is column 13.
         c0 = 2 + ni + 1;
         ws.Cells[r0, c0] = CL.Get("1804");
         r0 = r0 + 1;
@@ -317,7 +317,7 @@ namespace torvaDex
           }
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[2, c0];
-        r  = (Excel.Range) ws.get_Range(a1, a2);
+        r  = ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
 
@@ -327,7 +327,7 @@ namespace torvaDex
         for (int i = 0; i < aOk.Length; i++)
           { bool oks = false;
           string ok = aOk[i];
-          CNev cok = CNev.NevGet (0, ok);
+          CNev cok = CNev.NevGet (CEnum.tip.ok, ok);
           int osszs = cok.osszOra;
           for (int j = 0; j < aTa.Length; j++)
             { bool tas = false;
@@ -339,14 +339,14 @@ namespace torvaDex
                 { CTan tn = (CTan)CTan.collTan[i0];
                 for (int i1 = 0; i1 < tn.elemDb; i1++)
                   { COra or = tn.matOra[i1, 0];
-                  // Only the first element that matches class, teacher and subject is counted for
+                  // Only the first element that matches teacher, subject and group is counted for
                   // each lesson (break), and its hours are summed only where okt equals 1.
                   if (or.ok.Equals(ok) && or.ta.Equals(ta) && or.cs.Equals(cs))
                     { int sum = 0;
                       for (int i2 = 0; i2 < tn.oraDb; i2++)
                         if (tn.matOra [i1,i2].okt == 1) sum += tn.matOra [i1,i2].ora;
-                      // A class row is started only when its first matching lesson is found, so
-                      // classes with no lessons take up no rows.
+                      // A teacher row is started only when its first matching lesson is found, so
+                      // teachers with no lessons take up no rows.
                       if (!oks)                                   /* elso oszlop */
                         { r0 = r0 + 1;
                         ws.Cells[r0, 1] = ok;
@@ -368,15 +368,15 @@ namespace torvaDex
                 // included, even for teachers with no match.
                 c = 2 + k + 1;
                 ws.Cells[r0, c] = hely;
-                } /* k targy */
-              // The row moves on only after a teacher who had at least one lesson with this class.
+                } /* k csoport */
+              // The row moves on only after a subject that had at least one lesson with this teacher.
               if (tas) r0 = r0 + 1;
-              } /* j tanar */
-            } /* i osztaly */
+              } /* j tantárgy */
+            } /* i oktató */
          
         a1 = (Excel.Range) ws.Cells[4, 1];
         a2 = (Excel.Range) ws.Cells[r0, c0];
-        r =   (Excel.Range)ws.get_Range (a1, a2);        
+        r =   ws.get_Range(a1, a2);        
         r.Borders.LineStyle     = Excel.XlLineStyle.xlContinuous;
         r.Borders.Weight        = Excel.XlBorderWeight.xlThin;
         r.Font.Size             = 8;       
@@ -392,17 +392,17 @@ namespace torvaDex
         ws.Name = CL.Get("1862");
         } // mit == 3
 
-      if (prMitIr == 4)
+      if (prMitIr == CEnum.prMit.prNev)
         { // felterheltség
         // kF holds the name types to list and nF the captions in the same order; both arrays have
         // to keep the same length.
-        int[]    kF = { 1,    0,    2,    4,    5 };
+        int[]    kF = { CEnum.tip.ta, CEnum.tip.ok, CEnum.tip.cs, CEnum.tip.ht, CEnum.tip.he };
         string[] nF = { CL.Get("1709"), CL.Get("1722"), CL.Get("1742"), CL.Get("1762"), CL.Get("1782") };
         r0 = 1;
         ws.Cells[r0, 1] = CL.Get("1732") + " [" + CL.Get("1804") + "]";
         a1 = (Excel.Range) ws.Cells[r0, 1];
         a2 = (Excel.Range) ws.Cells[r0, 1];
-        r =  (Excel.Range) ws.get_Range(a1, a2);
+        r =  ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
         
@@ -415,7 +415,7 @@ namespace torvaDex
           ws.Cells[r0, 1] = nev;
           a1 = (Excel.Range) ws.Cells[r0, 1];
           a2 = (Excel.Range) ws.Cells[r0, 1];
-          r =  (Excel.Range)ws.get_Range (a1, a2);
+          r =  ws.get_Range(a1, a2);
           r.Font.Bold = true;
           r.Font.Size = 8;
           string[] aX = CNev.NevSorted (k);
@@ -445,28 +445,28 @@ namespace torvaDex
         ws.Name = CL.Get("1732");
         }
 
-      if (prMitIr == 5)
+      if (prMitIr == CEnum.prMit.prKap)
         { // terembeosztás
         r0 = 1;
         ws.Cells[r0, 1] = CL.Get("1762") + ":";
         ws.Cells[r0, 2] = CL.Get("1782");
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[1, 2];
-        r  = (Excel.Range) ws.get_Range(a1, a2);
+        r  = ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
         
         
         r0 = r0 + 1;
-        string[] xT = CNev.NevSorted(4);
+        string[] xT = CNev.NevSorted(CEnum.tip.ht);
         foreach (string s in xT)
           { r0 = r0 + 1;
           nev = s;
           ws.Cells[r0, 1] = nev;
-          r =  (Excel.Range) ws.get_Range((Excel.Range)ws.Cells[r0, 1], (Excel.Range)ws.Cells[r0, 1]);
+          r =  ws.get_Range((Excel.Range)ws.Cells[r0, 1], (Excel.Range)ws.Cells[r0, 1]);
           r.Font.Size = 8;
           r.Font.Bold = true;
-          string[] sT = CKap.KapGet(4, nev);
+          string[] sT = CKap.KapGet(CEnum.tip.ht, nev);
           c = 1;
           foreach (string ss in sT)
             { string kap = ss;
@@ -485,7 +485,7 @@ namespace torvaDex
         a1 = (Excel.Range) ws.Cells[1, 1];
         // Column 9 is the widest column the capacity rows use.
         a2 = (Excel.Range) ws.Cells[r0, 9];
-        r =  (Excel.Range)ws.get_Range (a1, a2);
+        r =  ws.get_Range(a1, a2);
         r.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
         r.Borders.Weight = Excel.XlBorderWeight.xlThin;
         r.Font.Size = 8;
@@ -500,32 +500,32 @@ namespace torvaDex
         ws.Name = CL.Get("2402");
         }
 
-      if (prMitIr == 6)
-        { // szabad órahelyek             
-        // The name types whose free slots are listed.
-        int[] j = new int[] { 1, 0, 2, 5};
+      if (prMitIr == CEnum.prMit.prTilt)
+        { // tiltott időpontok
+        // The name types whose blocked slots are listed.
+        int[] tipok = new int[] { CEnum.tip.ta, CEnum.tip.ok, CEnum.tip.cs, CEnum.tip.he };
         r0 = 1;
         ws.Cells[r0, 1] = CL.Get("1825");
         a1 = (Excel.Range) ws.Cells[1, 1];
         a2 = (Excel.Range) ws.Cells[1, 2];
-        r =  (Excel.Range) ws.get_Range(a1, a2);
+        r =  ws.get_Range(a1, a2);
         r.Font.Bold = true;
         r.Font.Size = 8;
         
-        for (int ik = 0; ik < j.Length; ik++)
-          { int k = j[ik];
+        for (int ik = 0; ik < tipok.Length; ik++)
+          { int k = tipok[ik];
           r0 = r0 + 1;
           r0 = r0 + 1;
           ws.Cells[r0, 1] = CStr.TipTxt(k, 1);
           ws.Cells[r0, 2] = CL.Get("1824");
           a1 = (Excel.Range) ws.Cells[r0, 1] ;
           a2 = (Excel.Range) ws.Cells[r0, 2];
-          r =  (Excel.Range) ws.get_Range(a1, a2);
+          r =  ws.get_Range(a1, a2);
           r.Font.Bold = true;
           r.Font.Size = 8;
           r0 = r0 + 1;
           string[] aX = CNev.NevSorted(k);
-          // st holds the text of the current free run; a run still open at the end of a day is
+          // st holds the text of the current blocked run; a run still open at the end of a day is
           // written after the day's scan.
           string st = "";
           foreach (string s in aX)
@@ -537,9 +537,9 @@ namespace torvaDex
             for (int k1 = 0; k1 < CAkt.napDb; k1++)
               { bool napelso= true; 
                 bool tart = false;
-                // Rows 0 to 16 are scanned; a negative dralariaTilt value counts as a blocked slot and
-                // anything else as free.
-                for (int k0 = 0; k0 <= 16; k0++)
+                // Rows 0 to 16 are scanned; a negative dralariaTilt value is a free slot and any
+                // other a blocked one.
+                for (int k0 = 0; k0 <= (int)cMax.Ora; k0++)
                   { int kt = cn.dralariaTilt [k0, k1];
                   if (kt < 0)
                     { if (napelso == false)
@@ -572,7 +572,7 @@ namespace torvaDex
                       }
                   }
                 if (napelso == false)
-                  { if (tart == true) st = st + "16";
+                  { if (tart == true) st = st + (int)cMax.Ora;
                   ws.Cells[r0, c] = st;
                   }
                 }
@@ -591,7 +591,7 @@ namespace torvaDex
 
         }
 
-      if (prMitIr == 7)
+      if (prMitIr == CEnum.prMit.prService)
         { // hiányzó órák
         // This layout writes only the header and logo, starting on row 3.
         r0 = 1;

@@ -81,21 +81,21 @@ namespace torvaDex
                 case 1:
                     switch (pTip)
                     {
-                        case  0: return CL.Get("1720");
-                        case  1: return CL.Get("1708");
-                        case  2: return CL.Get("1740");
-                        case  4: return CL.Get("1760");
-                        case  5: return CL.Get("1780");
+                        case  CEnum.tip.ok: return CL.Get("1720");
+                        case  CEnum.tip.ta: return CL.Get("1708");
+                        case  CEnum.tip.cs: return CL.Get("1740");
+                        case  CEnum.tip.ht: return CL.Get("1760");
+                        case  CEnum.tip.he: return CL.Get("1780");
                         default: return "TipTxt1";
                     }
                 case 2:
                     switch (pTip)
                     {
-                        case  0: return CL.Get("1722");
-                        case  1: return CL.Get("1704");
-                        case  2: return CL.Get("1742");
-                        case  4: return CL.Get("1762");
-                        case  5: return CL.Get("1782");
+                        case  CEnum.tip.ok: return CL.Get("1722");
+                        case  CEnum.tip.ta: return CL.Get("1704");
+                        case  CEnum.tip.cs: return CL.Get("1742");
+                        case  CEnum.tip.ht: return CL.Get("1762");
+                        case  CEnum.tip.he: return CL.Get("1782");
                         default: return "TipTxt2";
                     }
             } // switch
@@ -210,8 +210,8 @@ namespace torvaDex
             string s2 = "";
 
         if (pElh == 0) return s2;
-        if (pElh == 1) s1 = NapTxt(pPnt.x) + "-"  + pPnt.y.ToString();
-        if (pElh ==-2)
+        if (pElh == (int)cElh.Igen) s1 = NapTxt(pPnt.x) + "-"  + pPnt.y.ToString();
+        if (pElh == (int)cElh.Fix)
                        s1 = NapTxt(pPnt.x) + "-"  + pPnt.y.ToString()
                        + " "
                        + CL.Get("1810")
@@ -230,7 +230,7 @@ namespace torvaDex
             string s2 = "";
 
             // Rows outside 0..16 print no period number. 16 is the last row that RTanSet walks.
-            if (pPnt.y < 0 || pPnt.y > 16) s1 = ""; else s1 = pPnt.y.ToString();
+            if (pPnt.y < 0 || pPnt.y > (int)cMax.Ora) s1 = ""; else s1 = pPnt.y.ToString();
             s2 = NapTxt(pPnt.x) + " " +s1;
             if (s1 != "")  s2 = s2 + "." + CL.Get("1801")
 
@@ -283,7 +283,7 @@ namespace torvaDex
 
         if (pTanId < 0) return s;
 
-        if (pTip == 1 || pTip == 4) return s;
+        if (pTip == CEnum.tip.ta || pTip == CEnum.tip.ht) return s;
 
         CTan oTan = CTan.TanGet(pTanId);
         // A missing lesson gives a visible marker text instead of an empty cell.
@@ -295,45 +295,44 @@ namespace torvaDex
         {
             COra o = oTan.matOra[i, pOraNr];
 
-            string Okod  = o.ok;
-            string Tnev  = o.ta;
-            string Cnev  = o.cs;
-            string Tmegj = o.he;
-            int    oElh  = o.elh;
+            string sOk = o.ok;
+            string sTa = o.ta;
+            string sCs = o.cs;
+            string sHe = o.he;
             int    oOkt  = o.okt;
 
 
         switch (pTip)
         {
-            case 0:
-               if (pNev == Okod)
+            case CEnum.tip.ok:
+               if (pNev == sOk)
                {
                     if (s.Length > 0) s += sTer;
 
-                    s += sElm + Tnev + " " + Cnev + " " + Tmegj;
+                    s += sElm + sTa + " " + sCs + " " + sHe;
                }
                break;
-            case 2:
-               if (pNev == Cnev)
+            case CEnum.tip.cs:
+               if (pNev == sCs)
                {
                    if (s.Length > 0) s += sTer;
 
-                   // okt other than 1 hides the subject code and prints "..." in its place.
+                   // okt other than 1 hides the teacher and prints "..." in its place.
                    if (oOkt == 1)
-                       s += sElm + Tnev + " " + Okod + " " + Tmegj;
+                       s += sElm + sTa + " " + sOk + " " + sHe;
                    else
-                       s += sElm + Tnev + " ... " + Tmegj;
+                       s += sElm + sTa + " ... " + sHe;
                }
                break;
-            case 5:
-               if (pNev == Tmegj)
+            case CEnum.tip.he:
+               if (pNev == sHe)
                {
                     if (s.Length > 0) s += sTer;
 
                     if (oOkt == 1)
-                        s += sElm + Tnev + " " + Okod + " " + Cnev;
+                        s += sElm + sTa + " " + sOk + " " + sCs;
                     else
-                        s += sElm + Tnev + " ... " + Cnev;
+                        s += sElm + sTa + " ... " + sCs;
                }
                break;
         } // switch
