@@ -200,8 +200,8 @@ namespace torvaDex
 			DataRow dr1;
 			int index;
 			int k1, k2;
-			string s_elem_um;
-			string s_elem_hetiora;
+			string s_kap_owner;
+			string s_kap_member;
 
 			ofd1 = new OpenFileDialog();
 			ofd1.DefaultExt = "dralaria";
@@ -295,8 +295,8 @@ namespace torvaDex
 
 					}
 				}
-				s_elem_um = "";
-				s_elem_hetiora = "";
+				s_kap_owner = "";
+				s_kap_member = "";
 				cnt = System.Convert.ToInt32(sr.ReadLine());
 
 				if (cnt >= 1)
@@ -323,19 +323,19 @@ namespace torvaDex
 
 					// The two names are resolved through the "Nev2002" ids. When a lookup fails,
 					// the name stays empty.
-					s_elem_um = "";
-					s_elem_hetiora = "";
+					s_kap_owner = "";
+					s_kap_member = "";
 					dr1 = CDb.dsDB.Tables["Nev2002"].Rows.Find(id);
 					if (dr1 != null)
-						s_elem_um = dr1["Nev"].ToString();
+						s_kap_owner = dr1["Nev"].ToString();
 
 					dr1 = CDb.dsDB.Tables["Nev2002"].Rows.Find(n3);
 					if (dr1 != null)
-						s_elem_hetiora = dr1["Nev"].ToString();
+						s_kap_member = dr1["Nev"].ToString();
 
 					// Elemi KAP
-					if (n2 == 4)
-						CKap.KapUj(n2, s_elem_um, s_elem_hetiora);
+					if (n2 == CEnum.tip.ht)
+						CKap.KapUj(n2, s_kap_owner, s_kap_member);
 
 				}
 			}
@@ -356,7 +356,7 @@ namespace torvaDex
 					tip = System.Convert.ToInt32(sr.ReadLine());
 					stip = System.Convert.ToInt32(sr.ReadLine());
 
-					int n1s = System.Convert.ToInt32(sr.ReadLine());
+					int n_suly = System.Convert.ToInt32(sr.ReadLine());
 					i2 = System.Convert.ToInt32(sr.ReadLine());
 					i3 = System.Convert.ToInt32(sr.ReadLine());
 					i4 = System.Convert.ToInt32(sr.ReadLine());
@@ -449,7 +449,7 @@ namespace torvaDex
 
 									pnt = new CPnt(n4, n3);
 									COra.OraUj(tantId, index_eleje, nap - 1, s_ok, s_ta, s_cs,
-										n1s, n1, n2, pnt, s_ht, s_he, n6, n5);
+										n_suly, n1, n2, pnt, s_ht, s_he, n6, n5);
 								}
 
 

@@ -174,7 +174,7 @@ namespace torvaDex
             switch (pTip)
             {
                 case 0: // Mentés
-                    if (fn.Length > 0 && fn != "noname.dralaria")
+                    if (fn.Length > 0 && fn != CAkt.initFileNev)
                     {
                         CFile06.Ment06();
                     }
@@ -223,11 +223,11 @@ namespace torvaDex
             // CNev loop
             for (int i = 0; i < CNev.collNev.Count; i++)
             {
-                CNev pELEM = (CNev)CNev.collNev[i];
+                CNev elem = (CNev)CNev.collNev[i];
                 // Név tip
-                sw.WriteLine("{0}", pELEM.tip);
+                sw.WriteLine("{0}", elem.tip);
                 // Név
-                sw.WriteLine("{0}", pELEM.nev);
+                sw.WriteLine("{0}", elem.nev);
             }
 
             // Elemszám (COra)
@@ -236,36 +236,36 @@ namespace torvaDex
             // COra loop
             for (int i = 0; i < COra.collOra.Count; i++)
             {
-                COra pELEM = (COra)COra.collOra[i];
+                COra elem = (COra)COra.collOra[i];
                 // Tantárgy azonosító
-                sw.WriteLine("{0}", pELEM.tanId);
+                sw.WriteLine("{0}", elem.tanId);
                 // Elem
-                sw.WriteLine("{0}", pELEM.elemNr);
+                sw.WriteLine("{0}", elem.elemNr);
                 // Óra
-                sw.WriteLine("{0}", pELEM.oraNr);
-                // Osztály
-                sw.WriteLine("{0}", pELEM.ok);
-                // Tanár
-                sw.WriteLine("{0}", pELEM.ta);
+                sw.WriteLine("{0}", elem.oraNr);
+                // Oktató
+                sw.WriteLine("{0}", elem.ok);
+                // Tantárgy
+                sw.WriteLine("{0}", elem.ta);
                 // Csoport
-                sw.WriteLine("{0}", pELEM.cs);
+                sw.WriteLine("{0}", elem.cs);
                 // Egyórás szám
-                sw.WriteLine("{0}", pELEM.ora);
+                sw.WriteLine("{0}", elem.ora);
                 // Előhelyezés
-                sw.WriteLine("{0}", pELEM.elh);
+                sw.WriteLine("{0}", elem.elh);
                 // Előhelyezés pnt
-                sw.WriteLine("{0}", pELEM.pnt.y);
-                sw.WriteLine("{0}", pELEM.pnt.x);
-                // Hozott terem
-                sw.WriteLine("{0}", pELEM.ht);
-                // Hozott építő
-                sw.WriteLine("{0}", pELEM.he);
+                sw.WriteLine("{0}", elem.pnt.y);
+                sw.WriteLine("{0}", elem.pnt.x);
+                // Helyiség-típus
+                sw.WriteLine("{0}", elem.ht);
+                // Helyiség
+                sw.WriteLine("{0}", elem.he);
                 // Konkrét szám --> 0: nem konkrét, >0: konkrét
-                sw.WriteLine("{0}", pELEM.ker);
+                sw.WriteLine("{0}", elem.ker);
                 // Oktatás típus
-                sw.WriteLine("{0}", pELEM.okt);
+                sw.WriteLine("{0}", elem.okt);
                 // Óra súlya 
-                sw.WriteLine("{0}", pELEM.suly);
+                sw.WriteLine("{0}", elem.suly);
             }
 
             // Elemszám (CKap)
@@ -274,13 +274,13 @@ namespace torvaDex
             // CKap loop
             for (int i = 0; i < CKap.collKap.Count; i++)
             {
-                CKap pELEM = (CKap)CKap.collKap[i];
+                CKap elem = (CKap)CKap.collKap[i];
                 // Név tip
-                sw.WriteLine("{0}", pELEM.tip);
+                sw.WriteLine("{0}", elem.tip);
                 // Név
-                sw.WriteLine("{0}", pELEM.owner);
+                sw.WriteLine("{0}", elem.owner);
                 // Név
-                sw.WriteLine("{0}", pELEM.member);
+                sw.WriteLine("{0}", elem.member);
             }
 
             // Elemszám (CTilt)
@@ -289,14 +289,14 @@ namespace torvaDex
             // CTilt loop
             for (int i = 0; i < CTilt.collTilt.Count; i++)
             {
-                CTilt pELEM = (CTilt)CTilt.collTilt[i];
+                CTilt elem = (CTilt)CTilt.collTilt[i];
                 // Név tip
-                sw.WriteLine("{0}", pELEM.tip);
+                sw.WriteLine("{0}", elem.tip);
                 // Név
-                sw.WriteLine("{0}", pELEM.nev);
+                sw.WriteLine("{0}", elem.nev);
                 // Pont
-                sw.WriteLine("{0}", pELEM.pnt.y);
-                sw.WriteLine("{0}", pELEM.pnt.x);
+                sw.WriteLine("{0}", elem.pnt.y);
+                sw.WriteLine("{0}", elem.pnt.x);
             }
 
             sw.Close();
@@ -377,9 +377,9 @@ namespace torvaDex
                 int elemNr = Convert.ToInt32(sr.ReadLine());
                 // Óra
                 int oraNr = Convert.ToInt32(sr.ReadLine());
-                // Osztály
+                // Oktató
                 String ok = sr.ReadLine();
-                // Tanár
+                // Tantárgy
                 String ta = sr.ReadLine();
                 // Csoport
                 String cs = sr.ReadLine();
@@ -390,9 +390,9 @@ namespace torvaDex
                 // Előhelyezés pont
                 int y = Convert.ToInt32(sr.ReadLine());
                 int x = Convert.ToInt32(sr.ReadLine());
-                // Hozott terem
+                // Helyiség-típus
                 String ht = sr.ReadLine();
-                // Hozott építő
+                // Helyiség
                 String he = sr.ReadLine();
                 // Konkrét szám --> 0: nem konkrét, >0: konkrét
                 int ker = Convert.ToInt32(sr.ReadLine());
