@@ -294,7 +294,7 @@ namespace torvaDex
 
             if (this.tanId < 0) return result;
             
-            this.kivTan.ElhDelTan(1);
+            this.kivTan.ElhDelTan((int)cElh.Igen);
 
             this.OraFixFeltolt();
 
