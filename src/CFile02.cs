@@ -277,7 +277,7 @@ namespace torvaDex
 					}
 
 					// .. és a tiltásokat is a tiltás-táblába
-					for (int j1 = 0; j1 <= 16; j1++)
+					for (int j1 = 0; j1 <= (int)cMax.Ora; j1++)
 					{
 						for (int j2 = 1; j2 <= 12; j2++)
 						{
